@@ -14,7 +14,6 @@ namespace Illustrator
     [ComImport]
     [Guid("95CD20AA-AD72-11D3-B086-0010A4F5C335")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     public interface _Application
     {
         [DispId(1634287940)]

@@ -10,7 +10,6 @@ namespace Illustrator
        /// The identifier pairs the enum with Illustrator's type library, so the name and the member
        /// values must match it.
        /// </summary>
-       [TypeIdentifier("11c6eab4-152a-4829-9ddb-5de14e87a5dd", "Illustrator.AiExportType")]
        public enum AiExportType
        {
               aiJPEG = 1,
@@ -24,7 +23,6 @@ namespace Illustrator
               aiWOSVG = 10
        }
 
-       [TypeIdentifier("11c6eab4-152a-4829-9ddb-5de14e87a5dd", "Illustrator.AiSaveOptions")]
        public enum AiSaveOptions
        {
               aiSaveChanges = 1,
@@ -32,7 +30,6 @@ namespace Illustrator
               aiPromptToSaveChanges = 3
        }
 
-       [TypeIdentifier("11c6eab4-152a-4829-9ddb-5de14e87a5dd", "Illustrator.AiUserInteractionLevel")]
        public enum AiUserInteractionLevel
        {
               /// <summary>
@@ -49,7 +46,6 @@ namespace Illustrator
        [ComImport]
        [Guid("95CD20AB-AD72-11D3-B086-0010A4F5C335")]
        [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-       [TypeIdentifier]
        public interface Document
        {
               [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -64,7 +60,6 @@ namespace Illustrator
        [ComImport]
        [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
        [Guid("95CD20DB-AD72-11D3-B086-0010A4F5C335")]
-       [TypeIdentifier]
        public interface Documents : IEnumerable
        {
               [DispId(1668183141)]

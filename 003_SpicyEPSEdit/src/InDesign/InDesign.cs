@@ -11,7 +11,6 @@ namespace InDesign
     /// object's value.
     /// </summary>
     [ComImport]
-    [TypeIdentifier]
     [Guid("77617589-D3DE-11D1-AAA6-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [DefaultMember("Name")]
@@ -42,7 +41,6 @@ namespace InDesign
     /// The numeric values are the application's own enumeration codes and are passed through
     /// unchanged; renumbering any member would send a different option.
     /// </summary>
-    [TypeIdentifier("b39b48c4-70b1-44bd-9081-355d916b3289", "InDesign.idFitOptions")]
     public enum idFitOptions
     {
         idContentToFrame = 1668575078,
@@ -58,7 +56,6 @@ namespace InDesign
     /// Display quality codes; like the fit options, the values must stay as the application defines
     /// them.
     /// </summary>
-    [TypeIdentifier("b39b48c4-70b1-44bd-9081-355d916b3289", "InDesign.idViewDisplaySettings")]
     public enum idViewDisplaySettings
     {
         idHighQuality = 1346922866,
@@ -67,7 +64,6 @@ namespace InDesign
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("1A5E8DB4-3443-11D1-803C-0060B03C02E4")]
     [DefaultMember("Name")]
@@ -86,7 +82,6 @@ namespace InDesign
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("3C5D982B-F5F2-40D7-AC27-991D1A532E04")]
     public interface ScriptPreference
@@ -102,7 +97,6 @@ namespace InDesign
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4")]
     [DefaultMember("Name")]
@@ -115,7 +109,7 @@ namespace InDesign
         /// A VARIANT since the active window may be of more than one kind.
         /// </summary>
         [DispId(1885430647)]
-        object ActiveWindow { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430647)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430647)] [param: In] [param: MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic ActiveWindow { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430647)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430647)] [param: In] [param: MarshalAs(UnmanagedType.Struct)] set; }
 
 
         [DispId(0)]
@@ -124,5 +118,11 @@ namespace InDesign
         [DispId(1885430628)]
         Document ActiveDocument { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430628)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [DispId(1885430628)] [param: In] [param: MarshalAs(UnmanagedType.Interface)] set; }
 
+    }
+
+    [ComImport]
+    [Guid("1C0A5B8E-5D2F-4A39-9C1E-7B6A3E2F4D10")]
+    public interface Application : _Application
+    {
     }
 }

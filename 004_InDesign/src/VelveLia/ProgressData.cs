@@ -2,7 +2,6 @@ namespace VelveLia
 {
     using System;
     using iTextSharp.text.pdf;
-    using ClosedXML.Excel;
     using System.Resources;
 
 
