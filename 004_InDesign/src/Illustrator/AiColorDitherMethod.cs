@@ -6,7 +6,6 @@ namespace Illustrator
 	/// <summary>
 	/// These values are fixed by the application; never renumber any member.
 	/// </summary>
-	[TypeIdentifier("d6752e03-199e-4fdc-973a-97e87d674e90", "Illustrator.AiColorDitherMethod")]
 	public enum AiColorDitherMethod
 	{
 		aiNoReduction = 1315925605,

@@ -7,7 +7,6 @@ namespace Illustrator
 	/// aiIllustrator3 and aiJapaneseVersion3 share 3, so converting 3 to text may yield either
 	/// name.
 	/// </summary>
-	[TypeIdentifier("d6752e03-199e-4fdc-973a-97e87d674e90", "Illustrator.AiCompatibility")]
 	public enum AiCompatibility
 	{
 		aiIllustrator3 = 3,

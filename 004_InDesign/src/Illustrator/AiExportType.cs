@@ -6,7 +6,6 @@ namespace Illustrator
 	/// <summary>
 	/// Seven is skipped: aiAutoCAD is 8, then aiTIFF 9, aiWOSVG 10, aiWebP 11.
 	/// </summary>
-	[TypeIdentifier("d6752e03-199e-4fdc-973a-97e87d674e90", "Illustrator.AiExportType")]
 	public enum AiExportType
 	{
 		aiJPEG = 1,

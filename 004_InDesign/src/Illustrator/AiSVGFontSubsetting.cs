@@ -6,7 +6,6 @@ namespace Illustrator
 	/// <summary>
 	/// Sequential from 1, so aiAllGlyphs is 7; reordering members changes values.
 	/// </summary>
-	[TypeIdentifier("d6752e03-199e-4fdc-973a-97e87d674e90", "Illustrator.AiSVGFontSubsetting")]
 	public enum AiSVGFontSubsetting
 	{
 		aiNoFonts = 1,

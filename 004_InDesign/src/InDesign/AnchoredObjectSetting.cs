@@ -8,7 +8,6 @@ namespace InDesign
 	/// Calls go through IDispatch by DispId, so each DispId must match the application's. Member
 	/// names and declaration order do not affect which property is reached.
 	/// </summary>
-	[TypeIdentifier]
 	[Guid("B472528A-6948-4644-B7D9-BD09C1C82375")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport]
@@ -47,6 +46,6 @@ namespace InDesign
 		/// side checks its type, which is left to the application when the call runs.
 		/// </summary>
 		[DispId(1095727471)]
-		object AnchorYoffset { [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(1095727471)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(1095727471)] [param: In][param: MarshalAs(UnmanagedType.Struct)] set; }
+		dynamic AnchorYoffset { [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(1095727471)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(1095727471)] [param: In][param: MarshalAs(UnmanagedType.Struct)] set; }
 	}
 }

@@ -8,7 +8,6 @@ namespace InDesign
 	/// <summary>
 	/// DefaultMember names Name, which sits at DispId 0, so late-bound default access reads Name.
 	/// </summary>
-	[TypeIdentifier]
 	[DefaultMember("Name")]
 	[Guid("4A4F4A52-4128-41D0-9610-2B2DFDD3A3E4")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -22,7 +21,7 @@ namespace InDesign
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		[DispId(1349271923)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		object PlaceAsset([In][MarshalAs(UnmanagedType.Struct)] object On);
+		dynamic PlaceAsset([In][MarshalAs(UnmanagedType.Struct)] object On);
 
 		[DispId(0)]
 		string Name { [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(0)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][DispId(0)] [param: In][param: MarshalAs(UnmanagedType.BStr)] set; }

@@ -8,7 +8,6 @@ namespace InDesign
 	/// <summary>
 	/// Can be walked with foreach through IEnumerable; the indexer takes its index as a VARIANT.
 	/// </summary>
-	[TypeIdentifier]
 	[Guid("AA72F72F-EA99-4B89-81BE-E6B110DA5C96")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport]
@@ -18,7 +17,7 @@ namespace InDesign
 		/// Items come back as IDispatch objects, so cast them at the call site.
 		/// </summary>
 		[DispId(0)]
-		object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+		dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
 		{
 			[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 			[DispId(0)]

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace InDesign
 {
-	[TypeIdentifier]
 	[Guid("65F068E4-DAA2-4276-8402-F0B4E43AE915")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport]

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace InDesign
 {
-	[TypeIdentifier]
 	[DefaultMember("Name")]
 	[Guid("2EB70FA0-4D1D-11D4-A6A4-00C04F78AAC5")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -8,7 +8,6 @@ namespace InDesign
 	/// <summary>
 	/// Exposes only Name, which is read-only and also the default member.
 	/// </summary>
-	[TypeIdentifier]
 	[DefaultMember("Name")]
 	[Guid("2EB70FA2-4D1D-11D4-A6A4-00C04F78AAC5")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

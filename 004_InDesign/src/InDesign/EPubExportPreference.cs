@@ -10,7 +10,7 @@ namespace InDesign
 	/// DispId, so each DispId must match the number the host application publishes; a wrong one
 	/// fails only when that member is called.
 	/// </summary>
-	[Guid("DEFAFCF5-B9A4-4024-B557-CEA5DBFAB7B2"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+	[Guid("DEFAFCF5-B9A4-4024-B557-CEA5DBFAB7B2"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface EPubExportPreference
 	{
 		/// <summary>
@@ -180,14 +180,14 @@ namespace InDesign
 		/// compiler.
 		/// </summary>
 		[DispId(0x65627373)]
-		object ExternalStyleSheets { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65627373)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65627373)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		dynamic ExternalStyleSheets { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65627373)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65627373)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
 		/// <summary>
 		/// Marshaled as a VARIANT like the style sheet list, so a wrong type is reported by the
 		/// host at run time rather than at compile time.
 		/// </summary>
 		[DispId(0x65626A73)]
-		object Javascripts { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65626A73)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65626A73)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		dynamic Javascripts { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65626A73)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65626A73)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
 		/// <summary>
 		/// The version enum selects the output format; other options here may be ignored for some

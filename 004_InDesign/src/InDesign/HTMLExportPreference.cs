@@ -7,10 +7,9 @@ namespace InDesign
     /// <summary>
     /// Late-bound view of the application's HTML export settings. Each member is called through
     /// IDispatch by its DispId, so the number must match the one the application publishes, and the
-    /// member name is only for C#. TypeIdentifier marks this as an embedded local type, matched by
-    /// its Guid, so that Guid must stay unchanged.
+    /// member name is only for C#. The Guid must stay unchanged.
     /// </summary>
-    [ComImport, Guid("C677E37B-05A0-4CE9-876C-FD9D289027BA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("C677E37B-05A0-4CE9-876C-FD9D289027BA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface HTMLExportPreference
     {
         /// <summary>
@@ -240,7 +239,7 @@ namespace InDesign
         /// element type is whatever the application accepts.
         /// </summary>
         [DispId(1700950899)]
-        object ExternalStyleSheets
+        dynamic ExternalStyleSheets
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1700950899)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -253,7 +252,7 @@ namespace InDesign
         /// Also a VARIANT, under the same rules as ExternalStyleSheets.
         /// </summary>
         [DispId(1700948595)]
-        object Javascripts
+        dynamic Javascripts
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1700948595)]
             [return: MarshalAs(UnmanagedType.Struct)]

@@ -10,7 +10,7 @@ namespace InDesign
     /// the object with no member named. Source and Destination are typed as object because the
     /// application takes several kinds of source and destination through a VARIANT.
     /// </summary>
-    [ComImport, Guid("B85815E7-694E-47E4-B399-544ECC629EE2"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Name")]
+    [ComImport, Guid("B85815E7-694E-47E4-B399-544ECC629EE2"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Name")]
     public interface Hyperlink
     {
         /// <summary>
@@ -31,7 +31,7 @@ namespace InDesign
         /// Holds a source object, such as a HyperlinkTextSource, marshalled inside a VARIANT.
         /// </summary>
         [DispId(1751937891)]
-        object Source
+        dynamic Source
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1751937891)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -72,7 +72,7 @@ namespace InDesign
         /// A VARIANT, so it can carry a color object or another value the application accepts.
         /// </summary>
         [DispId(1668051488)]
-        object BorderColor
+        dynamic BorderColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1668051488)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -94,7 +94,7 @@ namespace InDesign
         /// VARIANT.
         /// </summary>
         [DispId(1751934067)]
-        object Destination
+        dynamic Destination
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1751934067)]
             [return: MarshalAs(UnmanagedType.Struct)]

@@ -9,7 +9,7 @@ namespace InDesign
     /// A text range that acts as the clickable part of a hyperlink. Instances come from
     /// HyperlinkTextSources.Add.
     /// </summary>
-    [ComImport, Guid("F6691161-E334-4BD8-991B-91F924372AAD"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Name")]
+    [ComImport, Guid("F6691161-E334-4BD8-991B-91F924372AAD"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Name")]
     public interface HyperlinkTextSource
     {
         /// <summary>

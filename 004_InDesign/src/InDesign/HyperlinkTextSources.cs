@@ -10,7 +10,7 @@ namespace InDesign
     /// A collection of text sources. Enumeration goes through IEnumerable, and the DefaultMember is
     /// "Item".
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("683407C3-81E1-41D4-8157-8DE8E85F0DB5"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Item")]
+    [ComImport, Guid("683407C3-81E1-41D4-8157-8DE8E85F0DB5"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Item")]
     public interface HyperlinkTextSources : IEnumerable
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace InDesign
     /// A web address target for a hyperlink. Name identifies the destination, and DestinationURL
     /// holds the address.
     /// </summary>
-    [ComImport, DefaultMember("Name"), Guid("0066B2E2-B7E0-460B-957A-E3FD020CF9BE"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, DefaultMember("Name"), Guid("0066B2E2-B7E0-460B-957A-E3FD020CF9BE"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface HyperlinkURLDestination
     {
         [DispId(0)]

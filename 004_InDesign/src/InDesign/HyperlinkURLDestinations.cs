@@ -9,7 +9,7 @@ namespace InDesign
     /// <summary>
     /// A collection of URL destinations, enumerable through IEnumerable.
     /// </summary>
-    [DefaultMember("Item"), TypeIdentifier, Guid("38FA0805-74D3-4F02-89C4-51D752ED318A"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
+    [DefaultMember("Item"), Guid("38FA0805-74D3-4F02-89C4-51D752ED318A"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface HyperlinkURLDestinations : IEnumerable
     {
         /// <summary>

@@ -7,11 +7,10 @@ namespace InDesign
     using System.Runtime.CompilerServices;
 
     /// <summary>
-    /// COM interop view of the PDF place settings. TypeIdentifier makes this an embedded (no-PIA)
-    /// type, so the runtime matches it to the real interface by this Guid; changing the Guid or the
-    /// member order breaks the binding.
+    /// COM interop view of the PDF place settings; changing the Guid or the member order breaks the
+    /// binding.
     /// </summary>
-    [ComImport, Guid("A373654B-4F5C-11D2-AB07-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeIdentifier]
+    [ComImport, Guid("A373654B-4F5C-11D2-AB07-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface PDFPlacePreference
     {
         /// <summary>
@@ -41,7 +40,7 @@ namespace InDesign
     /// <summary>
     /// DefaultMember("Name") makes Name the default value, which matches its DispId of 0.
     /// </summary>
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Name"), Guid("49173ED6-8B86-11D1-8065-0060B03C02E4"), TypeIdentifier]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Name"), Guid("49173ED6-8B86-11D1-8065-0060B03C02E4")]
     public interface Page
     {
         /// <summary>
@@ -69,13 +68,13 @@ namespace InDesign
         /// element type is not declared here.
         /// </summary>
         [DispId(0x6d706773)]
-        object MasterPageItems { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        dynamic MasterPageItems { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
         /// <summary>
         /// Can be set to a master spread or to the application's "none" value, which is why it is
         /// typed object rather than a specific interface.
         /// </summary>
         [DispId(0x706d6173)]
-        object AppliedMaster { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic AppliedMaster { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Each shape collection holds only the items of its own kind that sit on this page. Items
         /// that come from the master are reached through MasterPageItems.
@@ -99,7 +98,7 @@ namespace InDesign
     /// Enumerating goes through IEnumerable, which the interop layer maps to the COM _NewEnum
     /// member.
     /// </summary>
-    [TypeIdentifier, ComImport, Guid("49173ED7-8B86-11D1-8065-0060B03C02E4"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [ComImport, Guid("49173ED7-8B86-11D1-8065-0060B03C02E4"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface Pages : IEnumerable
     {
         [DispId(0x636e7465)]
@@ -116,20 +115,20 @@ namespace InDesign
         /// late-bound IDispatch and has to be cast to Page.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         /// <summary>
         /// Returns IDispatch rather than Page, so callers must cast it, as with the indexer.
         /// </summary>
         [DispId(0x6c617374), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object LastItem();
+        dynamic LastItem();
     }
 
     /// <summary>
     /// One paragraph of a story. Most formatting values are VARIANTs because the application can
     /// also return "mixed" or "auto" markers.
     /// </summary>
-    [TypeIdentifier, ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), Guid("EE96407B-06C6-11D2-AAC9-00C04FA349C7")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), Guid("EE96407B-06C6-11D2-AAC9-00C04FA349C7")]
     public interface Paragraph
     {
         [DispId(0x64656c6f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -155,17 +154,17 @@ namespace InDesign
         /// type before converting.
         /// </summary>
         [DispId(0x7074737a)]
-        object PointSize { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic PointSize { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Leading can hold a number or the auto-leading marker. AutoLeading below is the
         /// percentage used in the auto case.
         /// </summary>
         [DispId(0x737a6c64)]
-        object Leading { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic Leading { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(0x696e626c)]
-        object LeftIndent { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic LeftIndent { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(0x696e6272)]
-        object RightIndent { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic RightIndent { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(0x70616c6e)]
         idJustification Justification { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
         [DispId(0x616c6561)]
@@ -175,20 +174,20 @@ namespace InDesign
         [DispId(0x64636361)]
         short DropCapCharacters { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
         [DispId(0x64637374)]
-        object DropCapStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic DropCapStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Setting Contents replaces the paragraph's text. If the new text drops the paragraph's
         /// end mark, this paragraph may merge with the next one.
         /// </summary>
         [DispId(0x70636e74)]
-        object Contents { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic Contents { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Reads return a ParagraphStyle object, and writes take a style or a style name.
         /// </summary>
         [DispId(0x70727374)]
-        object AppliedParagraphStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic AppliedParagraphStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(0x63727374)]
-        object AppliedCharacterStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        dynamic AppliedCharacterStyle { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [DispId(0x6a63616c)]
         idCharacterAlignment CharacterAlignment { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
         [DispId(0x74787473)]
@@ -202,7 +201,7 @@ namespace InDesign
     /// <summary>
     /// Name is the default member, matching DispId 0.
     /// </summary>
-    [Guid("496F0BE1-7834-11D2-AAF0-00C04FA37726"), TypeIdentifier, ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Name")]
+    [Guid("496F0BE1-7834-11D2-AAF0-00C04FA37726"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Name")]
     public interface ParagraphStyle
     {
         [DispId(0)]
@@ -213,7 +212,7 @@ namespace InDesign
     /// A group can hold styles and nested groups, so finding a style by path means walking
     /// ParagraphStyleGroups level by level.
     /// </summary>
-    [Guid("168073BC-4076-451A-8B6F-AD7E6AEF2D32"), DefaultMember("Name"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), TypeIdentifier]
+    [Guid("168073BC-4076-451A-8B6F-AD7E6AEF2D32"), DefaultMember("Name"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ParagraphStyleGroup
     {
         [DispId(0)]
@@ -224,7 +223,7 @@ namespace InDesign
         ParagraphStyleGroups ParagraphStyleGroups { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("736A624E-CA83-46C8-A626-4F6DD4CCFBE0"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeIdentifier, ComImport]
+    [Guid("736A624E-CA83-46C8-A626-4F6DD4CCFBE0"), InterfaceType(ComInterfaceType.InterfaceIsDual), ComImport]
     public interface ParagraphStyleGroups : IEnumerable
     {
         /// <summary>
@@ -232,6 +231,6 @@ namespace InDesign
         /// cast to ParagraphStyleGroup.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
     }
 }

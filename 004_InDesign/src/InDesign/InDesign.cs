@@ -11,7 +11,7 @@ namespace InDesign
     /// every call is late-bound by DispId and a wrong DispId fails only at run time, not at compile
     /// time.
     /// </summary>
-    [TypeIdentifier, ComImport, DefaultMember("Item"), Guid("2EB70FA3-4D1D-11D4-A6A4-00C04F78AAC5"), InterfaceType((short) 2)]
+    [ComImport, DefaultMember("Item"), Guid("2EB70FA3-4D1D-11D4-A6A4-00C04F78AAC5"), InterfaceType((short) 2)]
     public interface BookContents : IEnumerable
     {
         /// <summary>
@@ -24,10 +24,9 @@ namespace InDesign
     }
 
     /// <summary>
-    /// TypeIdentifier marks this as an embedded local copy of the interop type; its Guid must match
-    /// the type library exactly or casting a live application object to it fails.
+    /// Its Guid must match the type library exactly or casting a live application object to it fails.
     /// </summary>
-    [TypeIdentifier, ComImport, InterfaceType((short) 2), Guid("2EB70FA1-4D1D-11D4-A6A4-00C04F78AAC5")]
+    [ComImport, InterfaceType((short) 2), Guid("2EB70FA1-4D1D-11D4-A6A4-00C04F78AAC5")]
     public interface Books : IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -46,7 +45,7 @@ namespace InDesign
         /// reach the same member on the application side.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -58,7 +57,7 @@ namespace InDesign
     /// DefaultMember("Name") lets late-bound callers read Name by treating the cell as a value;
     /// Name carries DispId 0 for the same reason.
     /// </summary>
-    [DefaultMember("Name"), Guid("2AEDEE08-3B9C-43A1-8D17-E51098755F02"), ComImport, TypeIdentifier, InterfaceType((short) 2)]
+    [DefaultMember("Name"), Guid("2AEDEE08-3B9C-43A1-8D17-E51098755F02"), ComImport, InterfaceType((short) 2)]
     public interface Cell
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -85,7 +84,7 @@ namespace InDesign
         /// a string was written, and callers should convert the value explicitly.
         /// </summary>
         [DispId(1885564532)]
-        object Contents
+        dynamic Contents
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1885564532)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -100,7 +99,7 @@ namespace InDesign
         /// units can be passed; the application decides how to parse it.
         /// </summary>
         [DispId(1316189260)]
-        object LeftInset
+        dynamic LeftInset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1316189260)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -138,7 +137,7 @@ namespace InDesign
         }
 
         [DispId(1145860983)]
-        object DiagonalLineStrokeWeight
+        dynamic DiagonalLineStrokeWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1145860983)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -175,7 +174,7 @@ namespace InDesign
         /// name; on read, the result must be checked before casting to CellStyle.
         /// </summary>
         [DispId(1885565812)]
-        object AppliedCellStyle
+        dynamic AppliedCellStyle
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1885565812)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -259,7 +258,7 @@ namespace InDesign
     /// CellStyle declares only Name; any other style property must be added with its exact DispId
     /// from the type library before it can be used through this interface.
     /// </summary>
-    [Guid("95D1FBCF-3ECF-4FE2-B185-57E3A9A37A99"), InterfaceType((short) 2), TypeIdentifier, DefaultMember("Name"), ComImport]
+    [Guid("95D1FBCF-3ECF-4FE2-B185-57E3A9A37A99"), InterfaceType((short) 2), DefaultMember("Name"), ComImport]
     public interface CellStyle
     {
         [DispId(0)]
@@ -274,7 +273,7 @@ namespace InDesign
         }
     }
 
-    [Guid("D70909E8-B5CD-4901-82BD-E093EF337328"), InterfaceType((short) 2), DefaultMember("Name"), ComImport, TypeIdentifier]
+    [Guid("D70909E8-B5CD-4901-82BD-E093EF337328"), InterfaceType((short) 2), DefaultMember("Name"), ComImport]
     public interface CellStyleGroup
     {
         [DispId(0)]
@@ -309,11 +308,11 @@ namespace InDesign
         }
     }
 
-    [Guid("91C566E3-202F-4F41-8F9C-565FB6AC4225"), InterfaceType((short) 2), TypeIdentifier, ComImport]
+    [Guid("91C566E3-202F-4F41-8F9C-565FB6AC4225"), InterfaceType((short) 2), ComImport]
     public interface CellStyleGroups : IEnumerable
     {
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -321,11 +320,11 @@ namespace InDesign
         }
     }
 
-    [InterfaceType((short) 2), Guid("6612DCBF-9FE0-4D5D-B920-58D733AA9572"), TypeIdentifier, ComImport]
+    [InterfaceType((short) 2), Guid("6612DCBF-9FE0-4D5D-B920-58D733AA9572"), ComImport]
     public interface CellStyles : IEnumerable
     {
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -337,7 +336,7 @@ namespace InDesign
     /// Cells.Count and its indexer are separate dispatch calls, so the count can change between
     /// them if the table is edited.
     /// </summary>
-    [Guid("32123964-F287-47F8-A447-F291E6C4E2C8"), InterfaceType((short) 2), TypeIdentifier, ComImport]
+    [Guid("32123964-F287-47F8-A447-F291E6C4E2C8"), InterfaceType((short) 2), ComImport]
     public interface Cells : IEnumerable
     {
         [DispId(1668183141)]
@@ -348,7 +347,7 @@ namespace InDesign
         }
 
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -356,7 +355,7 @@ namespace InDesign
         }
     }
 
-    [Guid("24E5C855-0317-4D1F-935E-2FE848CB6B76"), ComImport, InterfaceType((short) 2), TypeIdentifier]
+    [Guid("24E5C855-0317-4D1F-935E-2FE848CB6B76"), ComImport, InterfaceType((short) 2)]
     public interface ChangeTextPreference
     {
         /// <summary>
@@ -364,7 +363,7 @@ namespace InDesign
         /// ChangeText is called for the replacement to use it.
         /// </summary>
         [DispId(1130915695)]
-        object ChangeTo
+        dynamic ChangeTo
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1130915695)]
             [return: MarshalAs(UnmanagedType.Struct)]

@@ -10,7 +10,7 @@ namespace InDesign
     /// its DispId at run time, not by its position in the interface. Members can be reordered or
     /// renamed, but a wrong DispId reaches a different member or fails.
     /// </summary>
-    [ComImport, Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4"), InterfaceType((short)2), TypeIdentifier]
+    [ComImport, Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4"), InterfaceType((short)2)]
     [DefaultMember("Name")]
     public interface _Application
     {
@@ -25,12 +25,12 @@ namespace InDesign
         [DispId(1868853091)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Open([In][MarshalAs(UnmanagedType.Struct)] object From, [Optional, DefaultParameterValue(true), In] bool ShowingWindow, [Optional, DefaultParameterValue(idOpenOptions.idDefault), In] idOpenOptions OpenOption);
+        dynamic Open([In][MarshalAs(UnmanagedType.Struct)] object From, [Optional, DefaultParameterValue(true), In] bool ShowingWindow, [Optional, DefaultParameterValue(idOpenOptions.idDefault), In] idOpenOptions OpenOption);
 
         [DispId(1685025635)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object DoScript([In][MarshalAs(UnmanagedType.Struct)] object Script, [In][Optional][DefaultParameterValue(idScriptLanguage.idUnknown)] idScriptLanguage Language, [In][MarshalAs(UnmanagedType.Struct)][Optional] object WithArguments, [Optional][In][DefaultParameterValue(idUndoModes.idScriptRequest)] idUndoModes UndoMode, [Optional][In][DefaultParameterValue("スクリプト")][MarshalAs(UnmanagedType.BStr)] string UndoName);
+        dynamic DoScript([In][MarshalAs(UnmanagedType.Struct)] object Script, [In][Optional][DefaultParameterValue(idScriptLanguage.idUnknown)] idScriptLanguage Language, [In][MarshalAs(UnmanagedType.Struct)][Optional] object WithArguments, [Optional][In][DefaultParameterValue(idUndoModes.idScriptRequest)] idUndoModes UndoMode, [Optional][In][DefaultParameterValue("スクリプト")][MarshalAs(UnmanagedType.BStr)] string UndoName);
 
         /// <summary>
         /// The preference properties that have only a getter return live application objects.
@@ -88,7 +88,7 @@ namespace InDesign
         /// value back as a VARIANT.
         /// </summary>
         [DispId(1883652948)]
-        object FindChangeTextOptions
+        dynamic FindChangeTextOptions
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [DispId(1883652948)]
@@ -102,7 +102,7 @@ namespace InDesign
         }
 
         [DispId(1883657296)]
-        object FindTextPreferences
+        dynamic FindTextPreferences
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [DispId(1883657296)]
@@ -116,7 +116,7 @@ namespace InDesign
         }
 
         [DispId(1883469904)]
-        object ChangeTextPreferences
+        dynamic ChangeTextPreferences
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [DispId(1883469904)]
@@ -215,7 +215,7 @@ namespace InDesign
         /// selection in one step, while Select can also combine with the existing selection.
         /// </summary>
         [DispId(1936026725)]
-        object Selection
+        dynamic Selection
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [DispId(1936026725)]
@@ -332,7 +332,6 @@ namespace InDesign
     /// Each enum is marked with the same type-library scope GUID plus its full name, which lets it
     /// match the application's enum under type equivalence. Both strings must stay unchanged.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idAlternateGlyphForms")]
     public enum idAlternateGlyphForms
     {
         /// <summary>
@@ -354,7 +353,6 @@ namespace InDesign
         idJIS90Form = 1247897401
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idAnchorPoint")]
     public enum idAnchorPoint
     {
         idTopLeftAnchor = 1095660652,
@@ -368,7 +366,6 @@ namespace InDesign
         idBottomRightAnchor = 1095656050
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idAnchorPosition")]
     public enum idAnchorPosition
     {
         idInlinePosition = 1095716969,
@@ -376,7 +373,6 @@ namespace InDesign
         idAnchored = 1097814113
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idAnchoredRelativeTo")]
     public enum idAnchoredRelativeTo
     {
         idColumnEdge = 1095787375,
@@ -386,7 +382,6 @@ namespace InDesign
         idAnchorLocation = 1095786862
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idBlendMode")]
     public enum idBlendMode
     {
         idNormal = 1852797549,
@@ -407,14 +402,12 @@ namespace InDesign
         idLuminosity = 2020625776
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idBulletListExportOption")]
     public enum idBulletListExportOption
     {
         idUnorderedList = 1700949333,
         idAsText = 1700946804
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idCharacterAlignment")]
     public enum idCharacterAlignment
     {
         idAlignBaseline = 1247896172,
@@ -425,7 +418,6 @@ namespace InDesign
         idAlignICFBottom = 1248420461
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idCharacterDirectionOptions")]
     public enum idCharacterDirectionOptions
     {
         idDefaultDirection = 1147496036,
@@ -433,7 +425,6 @@ namespace InDesign
         idRightToLeftDirection = 1379028068
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idContentType")]
     public enum idContentType
     {
         /// <summary>
@@ -444,7 +435,6 @@ namespace InDesign
         idGraphicType = 1735553140,
         idTextType = 1952412773
     }
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idConvertPageBreaks")]
     public enum idConvertPageBreaks
     {
         idNone = 1852796517,
@@ -452,7 +442,6 @@ namespace InDesign
         idColumnBreak = 1396927554
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idCoordinateSpaces")]
     public enum idCoordinateSpaces
     {
         idPasteboardCoordinates = 2021224546,
@@ -462,21 +451,18 @@ namespace InDesign
         idSpreadCoordinates = 2021225328
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idCreateProxy")]
     public enum idCreateProxy
     {
         idAsNeeded = 1699311204,
         idAlways = 1699307895
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idDataFormat")]
     public enum idDataFormat
     {
         idASCII = 1095975753,
         idBinary = 1114534521
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEPSColorSpace")]
     public enum idEPSColorSpace
     {
         idRGB = 1666336578,
@@ -486,14 +472,12 @@ namespace InDesign
         idPostscriptColorManagement = 1164208483
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEPSImageData")]
     public enum idEPSImageData
     {
         idAllImageData = 1853058416,
         idProxyImageData = 1819243130
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEPubFootnotePlacement")]
     public enum idEPubFootnotePlacement
     {
         idFootnoteAfterStory = 1701213267,
@@ -501,7 +485,6 @@ namespace InDesign
         idFootnoteInsidePopup = 1701213235
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEndJoin")]
     public enum idEndJoin
     {
         idMiterEndJoin = 1835691886,
@@ -509,7 +492,6 @@ namespace InDesign
         idBevelEndJoin = 1651142510
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEpubCover")]
     public enum idEpubCover
     {
         idNone = 1852796517,
@@ -517,14 +499,12 @@ namespace InDesign
         idExternalImage = 1700952169
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idEpubVersion")]
     public enum idEpubVersion
     {
         idEpub2 = 1702257970,
         idEpub3 = 1702257971
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idExportOrder")]
     public enum idExportOrder
     {
         idLayoutOrder = 1700949113,
@@ -532,14 +512,12 @@ namespace InDesign
         idXMLStructureOrder = 1700952179
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idExportRangeOrAllPages")]
     public enum idExportRangeOrAllPages
     {
         idExportRange = 1785742674,
         idExportAll = 1785742657
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idFirstBaseline")]
     public enum idFirstBaseline
     {
         idAscentOffset = 1296135023,
@@ -550,7 +528,6 @@ namespace InDesign
         idFixedHeight = 1313228911
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idFitOptions")]
     public enum idFitOptions
     {
         idContentToFrame = 1668575078,
@@ -562,7 +539,6 @@ namespace InDesign
         idApplyFrameFittingOptions = 1634100847
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idFlip")]
     public enum idFlip
     {
         idNone = 1852796517,
@@ -572,7 +548,6 @@ namespace InDesign
         idBoth = 1651471464
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idFontEmbedding")]
     public enum idFontEmbedding
     {
         idNone = 1852796517,
@@ -580,7 +555,6 @@ namespace InDesign
         idSubset = 1768842098
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idFrameTypes")]
     public enum idFrameTypes
     {
         idTextFrameType = 1417176692,
@@ -593,7 +567,6 @@ namespace InDesign
         idUnknown = 1433299822
     }
 
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idGIFOptionsPalette")]
     public enum idGIFOptionsPalette
     {
         idAdaptivePalette = 1886151024,

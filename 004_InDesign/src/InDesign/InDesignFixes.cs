@@ -12,7 +12,7 @@ namespace InDesign
     // Note that the following interfaces are copied directly from the Interop.InDesign.dll component and minimized for usage
 
     [ComImport]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier, Guid("EE96407D-06C6-11D2-AAC9-00C04FA349C7")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("EE96407D-06C6-11D2-AAC9-00C04FA349C7")]
     public interface Text
     {
         /// <summary>
@@ -91,7 +91,7 @@ namespace InDesign
         /// cast.
         /// </summary>
         [DispId(1970037615)]
-        object UnderlineColor
+        dynamic UnderlineColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1970037615)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -109,7 +109,7 @@ namespace InDesign
             set;
         }
         [DispId(1970041968)]
-        object UnderlineType
+        dynamic UnderlineType
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1970041968)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -119,7 +119,7 @@ namespace InDesign
             set;
         }
         [DispId(1970040691)]
-        object UnderlineOffset
+        dynamic UnderlineOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1970040691)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -129,7 +129,7 @@ namespace InDesign
             set;
         }
         [DispId(1970042740)]
-        object UnderlineWeight
+        dynamic UnderlineWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1970042740)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -139,7 +139,7 @@ namespace InDesign
             set;
         }
         [DispId(1937007471)]
-        object StrikeThroughColor
+        dynamic StrikeThroughColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1937007471)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -157,7 +157,7 @@ namespace InDesign
             set;
         }
         [DispId(1937011824)]
-        object StrikeThroughType
+        dynamic StrikeThroughType
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1937011824)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -167,7 +167,7 @@ namespace InDesign
             set;
         }
         [DispId(1937010547)]
-        object StrikeThroughOffset
+        dynamic StrikeThroughOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1937010547)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -177,7 +177,7 @@ namespace InDesign
             set;
         }
         [DispId(1937012596)]
-        object StrikeThroughWeight
+        dynamic StrikeThroughWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1937012596)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -187,7 +187,7 @@ namespace InDesign
             set;
         }
         [DispId(1718379372)]
-        object FillColor
+        dynamic FillColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1718379372)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -201,7 +201,7 @@ namespace InDesign
         /// object that must be checked before it is used as a style.
         /// </summary>
         [DispId(1668445044)]
-        object AppliedCharacterStyle
+        dynamic AppliedCharacterStyle
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1668445044)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -215,7 +215,7 @@ namespace InDesign
         /// not accept only fails when the call is made, not at compile time.
         /// </summary>
         [DispId(1785882220)]
-        object RubyFill
+        dynamic RubyFill
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1785882220)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -233,7 +233,7 @@ namespace InDesign
             set;
         }
         [DispId(1785882222)]
-        object RubyFont
+        dynamic RubyFont
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1785882222)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -396,7 +396,7 @@ namespace InDesign
     /// </summary>
     [ComImport]
     [Guid("77617588-D3DE-11D1-AAA6-00C04FA349C7")]
-    [DefaultMember("Item"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [DefaultMember("Item"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TextColumns : IEnumerable
     {
         /// <summary>

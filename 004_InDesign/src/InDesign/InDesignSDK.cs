@@ -12,7 +12,6 @@ namespace InDesign
     /// </summary>
     [Guid("7761757A-D3DE-11D1-AAA6-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     [DefaultMember("Name")]
     public interface Rectangle
@@ -30,7 +29,7 @@ namespace InDesign
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1886151011)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Place([In][MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool ShowingOptions = false);
+        dynamic Place([In][MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool ShowingOptions = false);
         /// <summary>
         /// Override copies a master-page item onto DestinationPage and returns the new item as a
         /// VARIANT. That copy, and not this object, is the one to edit afterwards.
@@ -38,7 +37,7 @@ namespace InDesign
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1870033522)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Override([In][MarshalAs(UnmanagedType.Interface)] Page DestinationPage);
+        dynamic Override([In][MarshalAs(UnmanagedType.Interface)] Page DestinationPage);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1684368495)]
         void Delete();
@@ -101,7 +100,7 @@ namespace InDesign
         /// layout the application expects.
         /// </summary>
         [DispId(1734504036)]
-        object GeometricBounds
+        dynamic GeometricBounds
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(1734504036)]
@@ -205,7 +204,6 @@ namespace InDesign
     }
     [Guid("7761757B-D3DE-11D1-AAA6-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface Rectangles : IEnumerable
     {
@@ -239,7 +237,7 @@ namespace InDesign
         /// result comes back as a plain IDispatch object and must be cast to Rectangle before use.
         /// </summary>
         [DispId(0)]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -252,7 +250,7 @@ namespace InDesign
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1818325876)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object LastItem();
+        dynamic LastItem();
     }
     /// <summary>
     /// Dispatch interface for one table row. Only the members the program uses are declared, and
@@ -260,7 +258,6 @@ namespace InDesign
     /// </summary>
     [Guid("9FE13A74-A89B-4EF7-B6E1-1DCB6489D026")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     [DefaultMember("Name")]
     public interface Row
@@ -281,7 +278,7 @@ namespace InDesign
         /// string.
         /// </summary>
         [DispId(1413639287)]
-        object TopEdgeStrokeWeight
+        dynamic TopEdgeStrokeWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(1413639287)]
@@ -304,7 +301,6 @@ namespace InDesign
     }
     [Guid("C4B2153C-014C-4AA7-AED0-510F6C770F19")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface Rows : IEnumerable
     {
@@ -320,7 +316,7 @@ namespace InDesign
         /// has to be cast to Row.
         /// </summary>
         [DispId(0)]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -334,7 +330,6 @@ namespace InDesign
     /// </summary>
     [Guid("3C5D982B-F5F2-40D7-AC27-991D1A532E04")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface ScriptPreference
     {
@@ -355,12 +350,11 @@ namespace InDesign
     /// </summary>
     [Guid("EE964070-06C6-11D2-AAC9-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface Sections : IEnumerable
     {
         [DispId(0)]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -373,7 +367,6 @@ namespace InDesign
     /// </summary>
     [Guid("2407F2DA-4E36-11D1-8047-0060B03C02E4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     [DefaultMember("Name")]
     public interface Spread
@@ -386,7 +379,7 @@ namespace InDesign
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1685418085)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Duplicate([Optional][In][DefaultParameterValue(idLocationOptions.idAtEnd)] idLocationOptions To, [Optional][In][MarshalAs(UnmanagedType.Struct)] object Reference);
+        dynamic Duplicate([Optional][In][DefaultParameterValue(idLocationOptions.idAtEnd)] idLocationOptions To, [Optional][In][MarshalAs(UnmanagedType.Struct)] object Reference);
         [DispId(1718834031)]
         idSpreadFlattenerLevel FlattenerOverride
         {
@@ -446,7 +439,6 @@ namespace InDesign
     /// </summary>
     [Guid("2407F2DB-4E36-11D1-8047-0060B03C02E4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface Spreads : IEnumerable
     {
@@ -458,7 +450,7 @@ namespace InDesign
             get;
         }
         [DispId(0)]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -472,7 +464,6 @@ namespace InDesign
     /// </summary>
     [Guid("A3736540-4F5C-11D2-AB07-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     [ComImport()]
     public interface Stories : IEnumerable
     {
@@ -484,7 +475,7 @@ namespace InDesign
             get;
         }
         [DispId(0)]
-        object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
             [DispId(0)]

@@ -11,7 +11,6 @@ namespace InDesign
     /// a different member or fails.
     /// </summary>
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("60B35A5A-5069-4FD9-B5BD-E5CFE1E10F99")]
     public interface JPEGExportPreference
@@ -72,11 +71,10 @@ namespace InDesign
     }
 
     /// <summary>
-    /// The type is marked TypeIdentifier, so it carries only the members that are used. Calling a
+    /// The type is marked so it carries only the members that are used. Calling a
     /// host member not declared here requires adding it with its exact DispId.
     /// </summary>
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("496F0BD9-7834-11D2-AAF0-00C04FA37726")]
     public interface InsertionPoints : IEnumerable
@@ -87,12 +85,11 @@ namespace InDesign
         /// expected interface by the caller.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
             get; }
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("E6E07CAE-624C-4367-9746-6431E949631A")]
     public interface InteractivePDFExportPreference
@@ -103,7 +100,7 @@ namespace InDesign
         /// marshaling for both to pass.
         /// </summary>
         [DispId(1885566073)]
-        object PageRange { [DispId(1885566073), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic PageRange { [DispId(1885566073), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1885566073), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
 
@@ -181,7 +178,7 @@ namespace InDesign
         /// through the same property.
         /// </summary>
         [DispId(1885627762)]
-        object RasterResolution { [DispId(1885627762), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic RasterResolution { [DispId(1885627762), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1885627762), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
     }
@@ -191,7 +188,6 @@ namespace InDesign
     /// callers that read the object itself get its name.
     /// </summary>
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("1A5E8DB8-3443-11D1-803C-0060B03C02E4")]
     [DefaultMember("Name")]
@@ -213,7 +209,6 @@ namespace InDesign
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("1A5E8DB9-3443-11D1-803C-0060B03C02E4")]
     public interface Layers : IEnumerable
@@ -234,12 +229,11 @@ namespace InDesign
         /// used.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
             get; }
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("EE964074-06C6-11D2-AAC9-00C04FA349C7")]
     public interface Line
@@ -250,22 +244,22 @@ namespace InDesign
         /// rather than a fixed value. Check the runtime type before converting.
         /// </summary>
         [DispId(1886679930)]
-        object PointSize { [DispId(1886679930), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic PointSize { [DispId(1886679930), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1886679930), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
 
         [DispId(1937402980)]
-        object Leading { [DispId(1937402980), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic Leading { [DispId(1937402980), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1937402980), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
 
         [DispId(1768841836)]
-        object LeftIndent { [DispId(1768841836), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic LeftIndent { [DispId(1768841836), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1768841836), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
 
         [DispId(1768841842)]
-        object RightIndent { [DispId(1768841842), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic RightIndent { [DispId(1768841842), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; [DispId(1768841842), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Struct)]
             set; }
 
@@ -287,7 +281,7 @@ namespace InDesign
         /// before use.
         /// </summary>
         [DispId(1883398515)]
-        object Baseline { [DispId(1883398515), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
+        dynamic Baseline { [DispId(1883398515), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
             get; }
 
         /// <summary>
@@ -304,7 +298,6 @@ namespace InDesign
     }
 
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("EE96406A-06C6-11D2-AAC9-00C04FA349C7")]
     public interface Lines : IEnumerable
@@ -322,7 +315,7 @@ namespace InDesign
         /// Index is a VARIANT, so its type decides how the host interprets it.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)]
             get; }
 
         /// <summary>
@@ -332,6 +325,6 @@ namespace InDesign
         [DispId(1818325876)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object LastItem();
+        dynamic LastItem();
     }
 }

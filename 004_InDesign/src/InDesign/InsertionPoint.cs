@@ -12,7 +12,6 @@ namespace InDesign
     [ComImport]
     [Guid("EE964071-06C6-11D2-AAC9-00C04FA349C7")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeIdentifier]
     public interface InsertionPoint
     {
         //
@@ -45,13 +44,13 @@ namespace InDesign
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(1886151011)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object Place([In][MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool ShowingOptions = false);
+        dynamic Place([In][MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool ShowingOptions = false);
 
         //
         // Summary:
         //     The font face applied to the text.
         [DispId(1718578804)]
-        object AppliedFont
+        dynamic AppliedFont
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1718578804)]
@@ -86,7 +85,7 @@ namespace InDesign
         // Summary:
         //     The point size applied to the character. Can be a double
         [DispId(1886679930)]
-        object PointSize
+        dynamic PointSize
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1886679930)]
@@ -104,7 +103,7 @@ namespace InDesign
         //     The point size of the text leading. Can be a double or InDesign.idLeadingModel
         //     or InDesign.idHorizontalOrVerticalConstants
         [DispId(1937402980)]
-        object Leading
+        dynamic Leading
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1937402980)]
@@ -220,7 +219,7 @@ namespace InDesign
         // Summary:
         //     A baseline shift value. Can be a double or InDesign.idHorizontalOrVerticalConstants 
         [DispId(1651730534)]
-        object BaselineShift
+        dynamic BaselineShift
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1651730534)]
@@ -251,7 +250,7 @@ namespace InDesign
         // Summary:
         //     The color applied to the underline.
         [DispId(1970037615)]
-        object UnderlineColor
+        dynamic UnderlineColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1970037615)]
@@ -282,7 +281,7 @@ namespace InDesign
         // Summary:
         //     A String that represents the line type.
         [DispId(1970041968)]
-        object UnderlineType
+        dynamic UnderlineType
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1970041968)]
@@ -299,7 +298,7 @@ namespace InDesign
         // Summary:
         //     The offset from the baseline.
         [DispId(1970040691)]
-        object UnderlineOffset
+        dynamic UnderlineOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1970040691)]
@@ -316,7 +315,7 @@ namespace InDesign
         // Summary:
         //     A line weight value.
         [DispId(1970042740)]
-        object UnderlineWeight
+        dynamic UnderlineWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1970042740)]
@@ -333,7 +332,7 @@ namespace InDesign
         // Summary:
         //     The color of the strikethrough.
         [DispId(1937007471)]
-        object StrikeThroughColor
+        dynamic StrikeThroughColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1937007471)]
@@ -364,7 +363,7 @@ namespace InDesign
         // Summary:
         //     A String that represents the line type.
         [DispId(1937011824)]
-        object StrikeThroughType
+        dynamic StrikeThroughType
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1937011824)]
@@ -381,7 +380,7 @@ namespace InDesign
         // Summary:
         //     The offset from the baseline.
         [DispId(1937010547)]
-        object StrikeThroughOffset
+        dynamic StrikeThroughOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1937010547)]
@@ -398,7 +397,7 @@ namespace InDesign
         // Summary:
         //     A line weight value.
         [DispId(1937012596)]
-        object StrikeThroughWeight
+        dynamic StrikeThroughWeight
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1937012596)]
@@ -415,7 +414,7 @@ namespace InDesign
         // Summary:
         //     The color applied to the character fill.
         [DispId(1718379372)]
-        object FillColor
+        dynamic FillColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1718379372)]
@@ -432,7 +431,7 @@ namespace InDesign
         // Summary:
         //     The left indent value in points.
         [DispId(1768841836)]
-        object LeftIndent
+        dynamic LeftIndent
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1768841836)]
@@ -449,7 +448,7 @@ namespace InDesign
         // Summary:
         //     The right indent value in points.
         [DispId(1768841842)]
-        object RightIndent
+        dynamic RightIndent
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1768841842)]
@@ -495,7 +494,7 @@ namespace InDesign
         // Summary:
         //     The text's contents.
         [DispId(1885564532)]
-        object Contents
+        dynamic Contents
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1885564532)]
@@ -512,7 +511,7 @@ namespace InDesign
         // Summary:
         //     The paragraph style applied to the paragraph.
         [DispId(1886548852)]
-        object AppliedParagraphStyle
+        dynamic AppliedParagraphStyle
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1886548852)]
@@ -529,7 +528,7 @@ namespace InDesign
         // Summary:
         //     The character style applied to the character.
         [DispId(1668445044)]
-        object AppliedCharacterStyle
+        dynamic AppliedCharacterStyle
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1668445044)]
@@ -742,7 +741,7 @@ namespace InDesign
         // Summary:
         //     The color applied to the kenten fill color.
         [DispId(1785423459)]
-        object KentenFillColor
+        dynamic KentenFillColor
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(1785423459)]

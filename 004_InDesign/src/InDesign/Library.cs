@@ -5,7 +5,6 @@ namespace InDesign
     /// stay exactly as written or the runtime will not unify it with other assemblies that embed
     /// the same type.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idUndoModes")]
     public enum idUndoModes
     {
         /// <summary>
@@ -18,7 +17,6 @@ namespace InDesign
         idFastEntireScript = 1699964501,
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idUserInteractionLevels")]
     public enum idUserInteractionLevels
     {
         idNeverInteract = 1699640946,
@@ -30,7 +28,6 @@ namespace InDesign
     /// Vertical alignment and vertical justification share three values. Converting between the two
     /// enums by value works only for those three members, not for idJustifyAlign.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idVerticalAlignment")]
     public enum idVerticalAlignment
     {
         idTopAlign = 1953460256,
@@ -38,7 +35,6 @@ namespace InDesign
         idCenterAlign = 1667591796,
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idVerticalJustification")]
     public enum idVerticalJustification
     {
         /// <summary>
@@ -55,7 +51,6 @@ namespace InDesign
     /// The values come from the host's type library and are not contiguous. Arithmetic or range
     /// checks on them are meaningless.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idVerticallyRelativeTo")]
     public enum idVerticallyRelativeTo
     {
         idColumnEdge = 1095787375,
@@ -76,7 +71,6 @@ namespace InDesign
     /// idCenterAlign repeats the value used in the vertical alignment enums. An int alone cannot
     /// tell which enum it came from.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idWarichuAlignment")]
     public enum idWarichuAlignment
     {
         idAuto = 1635019116,
@@ -93,7 +87,6 @@ namespace InDesign
     /// Horizontal and vertical watermark positions are separate enums with distinct values. Passing
     /// one where the other is expected fails in the host, not at compile time.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idWatermarkHorizontalPositionEnum")]
     public enum idWatermarkHorizontalPositionEnum
     {
         idWatermarkHLeft = 1883787372,
@@ -101,7 +94,6 @@ namespace InDesign
         idWatermarkHRight = 1883787378,
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idWatermarkVerticalPositionEnum")]
     public enum idWatermarkVerticalPositionEnum
     {
         idWatermarkVTop = 1884704884,
@@ -109,7 +101,6 @@ namespace InDesign
         idWatermarkVBottom = 1884704866,
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idWhenScalingOptions")]
     public enum idWhenScalingOptions
     {
         idApplyToContent = 1934192243,
@@ -120,7 +111,6 @@ namespace InDesign
     /// Only these three encodings are declared here. Any other value cast to this enum goes to the
     /// host unchecked.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idXMLFileEncoding")]
     public enum idXMLFileEncoding
     {
         idUTF8 = 1937134904,
@@ -138,7 +128,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("E7A940CD-9AC7-4D76-975D-24D6BA0FDD16")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface TextItem
     {
 
@@ -165,7 +154,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("16BE80A3-57B1-4871-83AC-7F844EEEB1CA")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface ArtLayer
     {
 
@@ -202,7 +190,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("EC6A366C-F901-488D-A2C3-9E2E78B72DC6")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface ArtLayers : System.Collections.IEnumerable
     {
 
@@ -225,7 +212,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("288BC58E-AB6A-467C-B244-D225349E3EB3")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface Preferences
     {
 
@@ -249,7 +235,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B1ADEFB6-C536-42D6-8A83-397354A769F8")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface Document
     {
 
@@ -258,7 +243,7 @@ namespace Photoshop
         /// after checking the type.
         /// </summary>
         [System.Runtime.InteropServices.DispId(1668435058)]
-        object ActiveLayer
+        dynamic ActiveLayer
         {
             [System.Runtime.InteropServices.DispId(1668435058)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
@@ -300,7 +285,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("662506C7-6AAE-4422-ACA4-C63627CB1868")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface Documents : System.Collections.IEnumerable
     {
 
@@ -338,7 +322,6 @@ namespace Photoshop
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("5DE90358-4D0B-4FA1-BA3E-C91BBA863F32")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeIdentifier()]
     public interface _Application
     {
 
@@ -439,7 +422,6 @@ namespace Photoshop
     /// <summary>
     /// Dialog modes numbered 1 to 3. Zero is not a declared member.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("e891ee9a-d0ae-4cb4-8871-f92c0109f18e", "Photoshop.PsDialogModes")]
     public enum PsDialogModes
     {
         psDisplayAllDialogs = 1,
@@ -450,7 +432,6 @@ namespace Photoshop
     /// <summary>
     /// Save behaviours numbered 1 to 3, used by ImagePreviews. Zero is not a declared member.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("e891ee9a-d0ae-4cb4-8871-f92c0109f18e", "Photoshop.PsSaveBehavior")]
     public enum PsSaveBehavior
     {
         psNeverSave = 1,

@@ -3,12 +3,10 @@
 namespace InDesign
 {
 	/// <summary>
-	/// Embedded COM interop type for the link collection. TypeIdentifier lets the runtime match it
-	/// to the host's interface by GUID, so the GUID and dispatch ids must stay as they are or
+	/// COM interop type for the link collection. The GUID and dispatch ids must stay as they are or
 	/// late-bound calls go to the wrong member.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Runtime.InteropServices.GuidAttribute("7761758A-D3DE-11D1-AAA6-00C04FA349C7")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface Links : global::System.Collections.IEnumerable
@@ -32,7 +30,7 @@ namespace InDesign
 		/// cast.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(0)]
-		object this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
+		dynamic this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(0)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

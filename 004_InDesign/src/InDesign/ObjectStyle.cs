@@ -7,7 +7,6 @@ namespace InDesign
 	/// the object as a value yields its name.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Reflection.DefaultMemberAttribute("Name")]
 	[global::System.Runtime.InteropServices.GuidAttribute("8014E427-849B-4476-BBEC-C14E3B546F80")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
@@ -38,7 +37,7 @@ namespace InDesign
 		/// marshalling on both getter and setter must be kept so either form passes through.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(1886548852)]
-		object AppliedParagraphStyle
+		dynamic AppliedParagraphStyle
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(1886548852)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

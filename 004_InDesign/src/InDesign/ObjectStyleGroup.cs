@@ -7,7 +7,6 @@ namespace InDesign
 	/// and child groups.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Reflection.DefaultMemberAttribute("Name")]
 	[global::System.Runtime.InteropServices.GuidAttribute("D68B4EC1-1E8D-443B-8B52-0CDB037F8483")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]

@@ -6,7 +6,6 @@ namespace InDesign
 	/// Collection of style groups, enumerable from .NET through the host's IDispatch enumerator.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Runtime.InteropServices.GuidAttribute("53D49BD2-D485-4F57-9259-08609E389AAE")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface ObjectStyleGroups : global::System.Collections.IEnumerable
@@ -29,7 +28,7 @@ namespace InDesign
 		/// callers cast to ObjectStyleGroup.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(0)]
-		object this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
+		dynamic this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(0)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

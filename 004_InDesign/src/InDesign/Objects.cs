@@ -7,7 +7,6 @@ namespace InDesign
 	/// different kinds.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Runtime.InteropServices.GuidAttribute("CF550CEA-6B35-47B3-9149-5819BF3E7F35")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface Objects : global::System.Collections.IEnumerable
@@ -29,7 +28,7 @@ namespace InDesign
 		/// its type before casting.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(0)]
-		object this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
+		dynamic this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(0)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

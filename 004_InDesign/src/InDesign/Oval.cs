@@ -6,7 +6,6 @@ namespace InDesign
 	/// Oval page item. DefaultMember Name ties value access to dispatch id 0.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Reflection.DefaultMemberAttribute("Name")]
 	[global::System.Runtime.InteropServices.GuidAttribute("77617578-D3DE-11D1-AAA6-00C04FA349C7")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
@@ -29,7 +28,7 @@ namespace InDesign
 		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
 		[global::System.Runtime.InteropServices.PreserveSigAttribute()]
-		object Place([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName, [global::System.Runtime.InteropServices.InAttribute()] bool ShowingOptions = false);
+		dynamic Place([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName, [global::System.Runtime.InteropServices.InAttribute()] bool ShowingOptions = false);
 
 		/// <summary>
 		/// Copies a master-page item onto the given page. The return is a VARIANT holding the new
@@ -39,7 +38,7 @@ namespace InDesign
 		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
 		[global::System.Runtime.InteropServices.PreserveSigAttribute()]
-		object Override([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] InDesign.Page DestinationPage);
+		dynamic Override([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] InDesign.Page DestinationPage);
 
 		/// <summary>
 		/// Removes the item from the document. Any reference to it held afterwards is stale.
@@ -124,7 +123,7 @@ namespace InDesign
 		/// moves and resizes the oval.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(1734504036)]
-		object GeometricBounds
+		dynamic GeometricBounds
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(1734504036)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -6,7 +6,6 @@ namespace InDesign
 	/// Collection of ovals with the standard Count and default indexer pair.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Runtime.InteropServices.GuidAttribute("77617579-D3DE-11D1-AAA6-00C04FA349C7")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface Ovals : global::System.Collections.IEnumerable
@@ -27,7 +26,7 @@ namespace InDesign
 		/// The VARIANT index returns an untyped IDispatch, which callers cast to Oval.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(0)]
-		object this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
+		dynamic this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(0)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -7,7 +7,6 @@ namespace InDesign
 	/// values the host already has.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Runtime.InteropServices.GuidAttribute("496F0BE0-7834-11D2-AAF0-00C04FA37726")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface PDFExportPreference
@@ -17,7 +16,7 @@ namespace InDesign
 		/// pages. It is kept until changed, so a range set for one export also affects later ones.
 		/// </summary>
 		[global::System.Runtime.InteropServices.DispIdAttribute(1885566073)]
-		object PageRange
+		dynamic PageRange
 		{
 			[global::System.Runtime.InteropServices.DispIdAttribute(1885566073)]
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -7,7 +7,6 @@ namespace InDesign
 	/// name.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
 	[global::System.Reflection.DefaultMemberAttribute("Name")]
 	[global::System.Runtime.InteropServices.GuidAttribute("A3736549-4F5C-11D2-AB07-00C04FA349C7")]
 	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]

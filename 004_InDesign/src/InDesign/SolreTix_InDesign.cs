@@ -10,7 +10,6 @@ namespace InDesign
     [ComImport]
     [Guid("EE964063-06C6-11D2-AAC9-00C04FA349C7")]
     [InterfaceType(2)]
-    [TypeIdentifier]
     public interface DocumentPreference
     {
         /// <summary>
@@ -19,7 +18,7 @@ namespace InDesign
         /// can change without breaking the call.
         /// </summary>
         [DispId(1886872692)]
-        object PageWidth
+        dynamic PageWidth
         {
             // Both accessors carry the same DispId; the runtime tells get from put by the dispatch
             // flags, so they must never get different ids.
@@ -64,7 +63,6 @@ namespace InDesign
     [ComImport]
     [Guid("1A5E8DB5-3443-11D1-803C-0060B03C02E4")]
     [InterfaceType(2)]
-    [TypeIdentifier]
     public interface Documents : IEnumerable
     {
         /// <summary>
@@ -82,7 +80,7 @@ namespace InDesign
         /// directly.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -94,7 +92,6 @@ namespace InDesign
     [ComImport]
     [Guid("48684C51-29BA-41D7-B97A-A00506A903BB")]
     [InterfaceType(2)]
-    [TypeIdentifier]
     public interface DropShadowSetting
     {
         /// <summary>
@@ -103,7 +100,7 @@ namespace InDesign
         /// number or a string; the double ones always arrive as numbers.
         /// </summary>
         [DispId(1697662008)]
-        object Distance
+        dynamic Distance
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1697662008)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -159,7 +156,7 @@ namespace InDesign
         }
 
         [DispId(2020627818)]
-        object XOffset
+        dynamic XOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2020627818)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -171,7 +168,7 @@ namespace InDesign
         }
 
         [DispId(2020627819)]
-        object YOffset
+        dynamic YOffset
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2020627819)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -205,7 +202,6 @@ namespace InDesign
     [ComImport]
     [InterfaceType(2)]
     [Guid("4034A250-56C9-4CD5-B1D7-EAA1EA932F25")]
-    [TypeIdentifier]
     public interface EPSExportPreference
     {
         /// <summary>
@@ -213,7 +209,7 @@ namespace InDesign
         /// Copying one property block to add another edge needs the id changed as well as the name.
         /// </summary>
         [DispId(1383088738)]
-        object BleedBottom
+        dynamic BleedBottom
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1383088738)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -225,7 +221,7 @@ namespace InDesign
         }
 
         [DispId(1383088745)]
-        object BleedInside
+        dynamic BleedInside
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1383088745)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -237,7 +233,7 @@ namespace InDesign
         }
 
         [DispId(1383088751)]
-        object BleedOutside
+        dynamic BleedOutside
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1383088751)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -249,7 +245,7 @@ namespace InDesign
         }
 
         [DispId(1383088756)]
-        object BleedTop
+        dynamic BleedTop
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1383088756)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -354,7 +350,7 @@ namespace InDesign
         /// same property read back may not return the type that was written.
         /// </summary>
         [DispId(1885566073)]
-        object PageRange
+        dynamic PageRange
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1885566073)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -409,12 +405,11 @@ namespace InDesign
     // INTERFACE: EPSImportPreference
     [ComImport]
     [InterfaceType(2)]
-    [TypeIdentifier]
     [Guid("526B10ED-ADC9-4C8B-AC96-5BE855B16B60")]
     public interface EPSImportPreference
     {
         /// <summary>
-        /// With TypeIdentifier, this local copy is matched to the type library by its Guid. The
+        /// With this local copy is matched to the type library by its Guid. The
         /// Guid and the DispIds must stay identical for type equivalence with other assemblies that
         /// embed the same interface.
         /// </summary>

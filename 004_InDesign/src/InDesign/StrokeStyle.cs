@@ -12,7 +12,6 @@ namespace InDesign;
 [Guid("B36EB9CA-8E4B-4A1C-B81A-E8FAE5C6AE65")]
 [DefaultMember("Name")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface StrokeStyle
 {
 	/// <summary>

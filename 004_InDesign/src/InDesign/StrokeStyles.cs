@@ -12,7 +12,6 @@ namespace InDesign;
 [ComImport]
 [Guid("C7389C0F-88CA-4F14-9F2B-DE5D00EE1AD8")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface StrokeStyles : IEnumerable
 {
 	[DispId(1668183141)]
@@ -28,7 +27,7 @@ public interface StrokeStyles : IEnumerable
 	/// callers must cast it themselves.
 	/// </summary>
 	[DispId(0)]
-	object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+	dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(0)]

@@ -11,7 +11,6 @@ namespace InDesign;
 [Guid("A373654F-4F5C-11D2-AB07-00C04FA349C7")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [DefaultMember("Name")]
-[TypeIdentifier]
 public interface Swatch
 {
 	/// <summary>

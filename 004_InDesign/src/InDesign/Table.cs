@@ -10,7 +10,6 @@ namespace InDesign;
 /// </summary>
 [ComImport]
 [Guid("9CDC7984-8607-455F-818E-8BE6F828DEEC")]
-[TypeIdentifier]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [DefaultMember("Name")]
 public interface Table
@@ -94,7 +93,7 @@ public interface Table
 	/// caller.
 	/// </summary>
 	[DispId(1886681722)]
-	object AppliedTableStyle
+	dynamic AppliedTableStyle
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1886681722)]

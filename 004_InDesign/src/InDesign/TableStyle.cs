@@ -11,7 +11,6 @@ namespace InDesign;
 [Guid("80E2BF1D-DB29-4CCD-AB04-777F682049BA")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [DefaultMember("Name")]
-[TypeIdentifier]
 public interface TableStyle
 {
 	/// <summary>

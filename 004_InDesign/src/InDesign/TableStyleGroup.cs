@@ -10,7 +10,6 @@ namespace InDesign;
 /// </summary>
 [ComImport]
 [Guid("CB826153-2600-475E-B0EE-03D269655E75")]
-[TypeIdentifier]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [DefaultMember("Name")]
 public interface TableStyleGroup

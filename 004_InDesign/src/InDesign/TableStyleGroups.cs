@@ -12,7 +12,6 @@ namespace InDesign;
 [ComImport]
 [Guid("8A87FD5A-A7A7-4267-8713-9A11A3F7955B")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface TableStyleGroups : IEnumerable
 {
 	[DispId(1668183141)]
@@ -28,7 +27,7 @@ public interface TableStyleGroups : IEnumerable
 	/// that callers must cast.
 	/// </summary>
 	[DispId(0)]
-	object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+	dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(0)]

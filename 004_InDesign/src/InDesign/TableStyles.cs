@@ -10,7 +10,6 @@ namespace InDesign;
 /// </summary>
 [ComImport]
 [Guid("04FFA073-AECB-43A0-89BF-4263DE37A39E")]
-[TypeIdentifier]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface TableStyles : IEnumerable
 {
@@ -26,7 +25,7 @@ public interface TableStyles : IEnumerable
 	/// Index is marshalled as a VARIANT and the item comes back as an untyped IDispatch object.
 	/// </summary>
 	[DispId(0)]
-	object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+	dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(0)]

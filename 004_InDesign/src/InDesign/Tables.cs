@@ -11,7 +11,6 @@ namespace InDesign;
 [ComImport]
 [Guid("FF49C1CA-AF19-458E-AF21-0C3A797E8F89")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface Tables : IEnumerable
 {
 	[DispId(1668183141)]
@@ -26,7 +25,7 @@ public interface Tables : IEnumerable
 	/// Index travels as a VARIANT, and the returned object must be cast to Table by the caller.
 	/// </summary>
 	[DispId(0)]
-	object this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
+	dynamic this[[In][MarshalAs(UnmanagedType.Struct)] object Index]
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(0)]

@@ -10,7 +10,6 @@ namespace InDesign;
 [ComImport]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [Guid("2DBD8080-D7DF-11D4-83A9-00B0D0A33725")]
-[TypeIdentifier]
 public interface TaggedTextImportPreference
 {
 	/// <summary>

@@ -10,7 +10,7 @@ namespace InDesign
     /// Embedded COM interop type: the Guid must match the application's type library, or the cast
     /// from a late-bound object fails at run time.
     /// </summary>
-    [ComImport, DefaultMember("Name"), Guid("CB13E01A-0161-4A08-BA44-E3F1E0256900"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, DefaultMember("Name"), Guid("CB13E01A-0161-4A08-BA44-E3F1E0256900"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TextPath
     {
         /// <summary>
@@ -18,7 +18,7 @@ namespace InDesign
         /// the application accepts.
         /// </summary>
         [DispId(0x70636e74)]
-        object Contents { [DispId(0x70636e74), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Struct)] set; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Struct)] [DispId(0x70636e74)] get; }
+        dynamic Contents { [DispId(0x70636e74), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Struct)] set; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Struct)] [DispId(0x70636e74)] get; }
 
         [DispId(0x70746167)]
         string Label { [DispId(0x70746167), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; [return: MarshalAs(UnmanagedType.BStr)][DispId(0x70746167), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }

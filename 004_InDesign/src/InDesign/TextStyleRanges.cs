@@ -8,7 +8,7 @@ namespace InDesign
     /// <summary>
     /// Items come back as IDispatch; cast them to the concrete text type before use.
     /// </summary>
-    [ComImport, Guid("A3736542-4F5C-11D2-AB07-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("A3736542-4F5C-11D2-AB07-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TextStyleRanges : IEnumerable
     {
         [DispId(0x636e7465)]
@@ -19,6 +19,6 @@ namespace InDesign
         /// application.
         /// </summary>
         [DispId(0)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
     }
 }

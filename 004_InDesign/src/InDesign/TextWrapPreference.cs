@@ -9,7 +9,7 @@ namespace InDesign
     /// Both properties are read-write through IDispatch, so setting one changes the page item at
     /// once.
     /// </summary>
-    [ComImport, Guid("E76DB095-D513-4E19-9DEC-42DC06B44592"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("E76DB095-D513-4E19-9DEC-42DC06B44592"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TextWrapPreference
     {
         /// <summary>

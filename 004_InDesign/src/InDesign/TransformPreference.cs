@@ -8,7 +8,7 @@ namespace InDesign
     /// <summary>
     /// WhenScaling controls how a later scale is applied, so set it before scaling, not after.
     /// </summary>
-    [ComImport, Guid("E90BE5B1-D431-43DE-8740-47BBCFCF2F6E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("E90BE5B1-D431-43DE-8740-47BBCFCF2F6E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TransformPreference
     {
         [DispId(0x73486f77)]

@@ -9,7 +9,7 @@ namespace InDesign
     /// <summary>
     /// DefaultMember Item has no matching member here, so items are reached only by enumeration.
     /// </summary>
-    [ComImport, DefaultMember("Item"), Guid("E8901C74-4DAB-41B7-8622-29DED5A7EDF0"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, DefaultMember("Item"), Guid("E8901C74-4DAB-41B7-8622-29DED5A7EDF0"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TransformationMatrices : IEnumerable
     {
         /// <summary>

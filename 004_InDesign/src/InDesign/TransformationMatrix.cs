@@ -9,7 +9,7 @@ namespace InDesign
     /// Name is DispId 0 and read-only, so it is both the default member and something callers
     /// cannot rename.
     /// </summary>
-    [ComImport, DefaultMember("Name"), Guid("A7F95DBB-18A4-44A3-9E0D-2E684B3D6A0C"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, DefaultMember("Name"), Guid("A7F95DBB-18A4-44A3-9E0D-2E684B3D6A0C"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TransformationMatrix
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace InDesign
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("908CD67F-C8A4-4852-A62A-1A86E7A56C24"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("908CD67F-C8A4-4852-A62A-1A86E7A56C24"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface TransparencySetting
     {
         /// <summary>

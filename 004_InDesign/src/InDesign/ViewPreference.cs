@@ -9,7 +9,7 @@ namespace InDesign
     /// Each unit property is set separately, so changing the horizontal units leaves the vertical,
     /// stroke and text units as they were.
     /// </summary>
-    [ComImport, Guid("EE964077-06C6-11D2-AAC9-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("EE964077-06C6-11D2-AAC9-00C04FA349C7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface ViewPreference
     {
         /// <summary>

@@ -12,7 +12,6 @@ namespace InDesign;
 [ComImport]
 [Guid("74DD09E5-8658-4C1B-A418-073ECF955393")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface WatermarkPreference
 {
 	[DispId(1884711283)]
@@ -112,7 +111,7 @@ public interface WatermarkPreference
 	/// inspect the runtime type on get rather than assume one.
 	/// </summary>
 	[DispId(1883467628)]
-	object WatermarkFontColor
+	dynamic WatermarkFontColor
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		[DispId(1883467628)]
@@ -167,7 +166,7 @@ public interface WatermarkPreference
 	/// value the host accepts, or the set fails as a COM exception from Invoke.
 	/// </summary>
 	[DispId(1883795302)]
-	object WatermarkHorizontalOffset
+	dynamic WatermarkHorizontalOffset
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		[DispId(1883795302)]
@@ -196,7 +195,7 @@ public interface WatermarkPreference
 	/// DispId.
 	/// </summary>
 	[DispId(1884712806)]
-	object WatermarkVerticalOffset
+	dynamic WatermarkVerticalOffset
 	{
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		[DispId(1884712806)]

@@ -11,7 +11,6 @@ namespace InDesign;
 [ComImport]
 [Guid("0AD96848-913E-11D2-9293-0000C0CCD0E3")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface WordRTFImportPreference
 {
 	/// <summary>

@@ -11,7 +11,6 @@ namespace InDesign;
 [ComImport]
 [Guid("0302543E-2584-4FDC-B34E-033E184AF06A")]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-[TypeIdentifier]
 public interface XMLExportPreference
 {
 	[DispId(1483040371)]

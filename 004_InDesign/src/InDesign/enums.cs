@@ -6,7 +6,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies a type of alignment relative to the grid.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idGridAlignment")]
     public enum idGridAlignment
     {
         /// <summary>
@@ -42,7 +41,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies a type of alignment with horizontal ruler guides, vertical ruler guides, and edges.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idHorizontalAlignment")]
     public enum idHorizontalAlignment
     {
         /// <summary>
@@ -66,7 +64,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies X-axis or Y-axis alignment.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idHorizontalOrVertical")]
     public enum idHorizontalOrVertical
     {
         /// <summary>
@@ -82,7 +79,6 @@ namespace InDesign
     /// <summary>
     /// Hyperlink appearance highlight mode.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idHyperlinkAppearanceHighlight")]
     public enum idHyperlinkAppearanceHighlight
     {
         /// <summary>
@@ -106,7 +102,6 @@ namespace InDesign
     /// <summary>
     /// Hyperlink appearance style.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idHyperlinkAppearanceStyle")]
     public enum idHyperlinkAppearanceStyle
     {
         /// <summary>
@@ -122,7 +117,6 @@ namespace InDesign
     /// <summary>
     /// Hyperlink appearance width.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idHyperlinkAppearanceWidth")]
     public enum idHyperlinkAppearanceWidth
     {
         /// <summary>
@@ -142,7 +136,6 @@ namespace InDesign
     /// <summary>
     /// Image alignment option
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImageAlignmentType")]
     public enum idImageAlignmentType
     {
         /// <summary>
@@ -162,7 +155,6 @@ namespace InDesign
     /// <summary>
     /// Image conversion option for EPUB:FXL
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImageConversion")]
     public enum idImageConversion
     {
         /// <summary>
@@ -186,7 +178,6 @@ namespace InDesign
     /// <summary>
     /// Image export option for EPUB
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImageExportOption")]
     public enum idImageExportOption
     {
         /// <summary>
@@ -206,7 +197,6 @@ namespace InDesign
     /// <summary>
     /// Image page break option
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImagePageBreakType")]
     public enum idImagePageBreakType
     {
         /// <summary>
@@ -226,7 +216,6 @@ namespace InDesign
     /// <summary>
     /// Image resolution
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImageResolution")]
     public enum idImageResolution
     {
         /// <summary>
@@ -250,7 +239,6 @@ namespace InDesign
     /// <summary>
     /// Image size option
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImageSizeOption")]
     public enum idImageSizeOption
     {
         /// <summary>
@@ -266,7 +254,6 @@ namespace InDesign
     /// <summary>
     /// Specifies the page boundary to which to crop
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idImportedPageCropOptions")]
     public enum idImportedPageCropOptions
     {
         /// <summary>
@@ -286,7 +273,6 @@ namespace InDesign
     /// <summary>
     /// Interactive PDF interactive elements options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idInteractivePDFInteractiveElementsOptions")]
     public enum idInteractivePDFInteractiveElementsOptions
     {
         /// <summary>
@@ -302,7 +288,6 @@ namespace InDesign
     /// <summary>
     /// JPEG Options Format
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idJPEGOptionsFormat")]
     public enum idJPEGOptionsFormat
     {
         /// <summary>
@@ -318,7 +303,6 @@ namespace InDesign
     /// <summary>
     /// JPEG Options Quality
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idJPEGOptionsQuality")]
     public enum idJPEGOptionsQuality
     {
         /// <summary>
@@ -342,7 +326,6 @@ namespace InDesign
     /// <summary>
     /// ColorSpace options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idJpegColorSpaceEnum")]
     public enum idJpegColorSpaceEnum
     {
         /// <summary>
@@ -362,7 +345,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration defines options for justifying text.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idJustification")]
     public enum idJustification
     {
         /// <summary>
@@ -406,7 +388,6 @@ namespace InDesign
     /// <summary>
     /// KentenAlignment
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idKentenAlignment")]
     public enum idKentenAlignment
     {
         /// <summary>
@@ -422,7 +403,6 @@ namespace InDesign
     /// <summary>
     /// Kenten characters
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idKentenCharacter")]
     public enum idKentenCharacter
     {
         /// <summary>
@@ -478,7 +458,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies options for setting or reading leading (space between lines of text).
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idLeading")]
     public enum idLeading
     {
         /// <summary>
@@ -490,7 +469,6 @@ namespace InDesign
     /// <summary>
     /// Location Options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idLocationOptions")]
     public enum idLocationOptions
     {
         /// <summary>
@@ -518,7 +496,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies a unit of measurement.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idMeasurementUnits")]
     public enum idMeasurementUnits
     {
         /// <summary>
@@ -590,7 +567,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies "nothing."
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idNothingEnum")]
     public enum idNothingEnum
     {
         /// <summary>
@@ -602,7 +578,6 @@ namespace InDesign
     /// <summary>
     /// Options for exporting a numbered (ordered) list
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idNumberedListExportOption")]
     public enum idNumberedListExportOption
     {
         /// <summary>
@@ -618,7 +593,6 @@ namespace InDesign
     /// <summary>
     /// Open options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idOpenOptions")]
     public enum idOpenOptions
     {
         /// <summary>
@@ -638,7 +612,6 @@ namespace InDesign
     /// <summary>
     /// PDF crop options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPDFCrop")]
     public enum idPDFCrop
     {
         /// <summary>
@@ -674,7 +647,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies PDF JPEG quality options.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPDFJPEGQualityOptions")]
     public enum idPDFJPEGQualityOptions
     {
         /// <summary>
@@ -702,7 +674,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies the type of compression method to use for color and grayscale images, and for monochrome images when they are to retain tonal data (as opposed to Bitmap images).
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPDFRasterCompressionOptions")]
     public enum idPDFRasterCompressionOptions
     {
         /// <summary>
@@ -722,7 +693,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration specifies how pages flow across inside and outside margins.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageBindingOptions")]
     public enum idPageBindingOptions
     {
         /// <summary>
@@ -742,7 +712,6 @@ namespace InDesign
     /// <summary>
     /// Page layout options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageLayoutOptions")]
     public enum idPageLayoutOptions
     {
         /// <summary>
@@ -778,7 +747,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration defines page orientation.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageOrientation")]
     public enum idPageOrientation
     {
         /// <summary>
@@ -794,7 +762,6 @@ namespace InDesign
     /// <summary>
     /// PageTransitionDirectionOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageTransitionDirectionOptions")]
     public enum idPageTransitionDirectionOptions
     {
         /// <summary>
@@ -870,7 +837,6 @@ namespace InDesign
     /// <summary>
     /// PageTransitionDurationOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageTransitionDurationOptions")]
     public enum idPageTransitionDurationOptions
     {
         /// <summary>
@@ -890,7 +856,6 @@ namespace InDesign
     /// <summary>
     /// PageTransitionOverrideOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageTransitionOverrideOptions")]
     public enum idPageTransitionOverrideOptions
     {
         /// <summary>
@@ -958,7 +923,6 @@ namespace InDesign
     /// <summary>
     /// PageTransitionTypeOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPageTransitionTypeOptions")]
     public enum idPageTransitionTypeOptions
     {
         /// <summary>
@@ -1018,7 +982,6 @@ namespace InDesign
     /// <summary>
     /// PdfMagnificationOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPdfMagnificationOptions")]
     public enum idPdfMagnificationOptions
     {
         /// <summary>
@@ -1066,7 +1029,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration defines various typographic options for the character position within a line of text.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPosition")]
     public enum idPosition
     {
         /// <summary>
@@ -1102,7 +1064,6 @@ namespace InDesign
     /// <summary>
     /// PostScript levels
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPostScriptLevels")]
     public enum idPostScriptLevels
     {
         /// <summary>
@@ -1118,7 +1079,6 @@ namespace InDesign
     /// <summary>
     /// Eps preview options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPreviewTypes")]
     public enum idPreviewTypes
     {
         /// <summary>
@@ -1134,7 +1094,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration defines the printing page orientations.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idPrintPageOrientation")]
     public enum idPrintPageOrientation
     {
         /// <summary>
@@ -1158,7 +1117,6 @@ namespace InDesign
     /// <summary>
     /// RubyAlignments
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRubyAlignments")]
     public enum idRubyAlignments
     {
         /// <summary>
@@ -1194,7 +1152,6 @@ namespace InDesign
     /// <summary>
     /// Ruby kenten position
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRubyKentenPosition")]
     public enum idRubyKentenPosition
     {
         /// <summary>
@@ -1210,7 +1167,6 @@ namespace InDesign
     /// <summary>
     /// RubyOverhang
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRubyOverhang")]
     public enum idRubyOverhang
     {
         /// <summary>
@@ -1242,7 +1198,6 @@ namespace InDesign
     /// <summary>
     /// RubyParentSpacing
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRubyParentSpacing")]
     public enum idRubyParentSpacing
     {
         /// <summary>
@@ -1270,7 +1225,6 @@ namespace InDesign
     /// <summary>
     /// RubyTypes
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRubyTypes")]
     public enum idRubyTypes
     {
         /// <summary>
@@ -1286,7 +1240,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies ruler guide origins.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idRulerOrigin")]
     public enum idRulerOrigin
     {
         ///<summary>
@@ -1306,7 +1259,6 @@ namespace InDesign
     /// <summary>
     /// Save options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idSaveOptions")]
     public enum idSaveOptions
     {
         /// <summary>
@@ -1326,7 +1278,6 @@ namespace InDesign
     /// <summary>
     /// Language used for scripting.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idScriptLanguage")]
     public enum idScriptLanguage
     {
         /// <summary>
@@ -1350,7 +1301,6 @@ namespace InDesign
     /// <summary>
     /// Selection options
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idSelectionOptions")]
     public enum idSelectionOptions
     {
         /// <summary>
@@ -1374,7 +1324,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration specifies options for the shadow mode.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idShadowMode")]
     public enum idShadowMode
     {
         /// <summary>
@@ -1390,7 +1339,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration specifies inline special characters that can be added into text.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idSpecialCharacters")]
     public enum idSpecialCharacters
     {
         /// <summary>
@@ -1654,7 +1602,6 @@ namespace InDesign
     /// <summary>
     /// Complexity setting for flattening spreads.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idSpreadFlattenerLevel")]
     public enum idSpreadFlattenerLevel
     {
         /// <summary>
@@ -1674,7 +1621,6 @@ namespace InDesign
     /// <summary>
     /// StartParagraph
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idStartParagraph")]
     public enum idStartParagraph
     {
         /// <summary>
@@ -1706,7 +1652,6 @@ namespace InDesign
     /// <summary>
     /// Story text direction
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idStoryDirectionOptions")]
     public enum idStoryDirectionOptions
     {
         /// <summary>
@@ -1726,7 +1671,6 @@ namespace InDesign
     /// <summary>
     /// Specifies vertical or horizontal orientation of a story.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idStoryHorizontalOrVertical")]
     public enum idStoryHorizontalOrVertical
     {
         /// <summary>
@@ -1746,7 +1690,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration specifies options for the stroke inside/outside position.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idStrokeAlignment")]
     public enum idStrokeAlignment
     {
         /// <summary>
@@ -1768,7 +1711,6 @@ namespace InDesign
     /// <summary>
     /// Style conflict resolution
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idStyleConflict")]
     public enum idStyleConflict
     {
         /// <summary>
@@ -1783,7 +1725,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration defines options for the direction that table cells flow in.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idTableDirectionOptions")]
     public enum idTableDirectionOptions
     {
         /// <summary>
@@ -1799,7 +1740,6 @@ namespace InDesign
     /// <summary>
     /// TableFormattingOptions
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idTableFormattingOptions")]
     public enum idTableFormattingOptions
     {
         /// <summary>
@@ -1823,7 +1763,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies a type of text wrap.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idTextWrapModes")]
     public enum idTextWrapModes
     {
         /// <summary>
@@ -1851,7 +1790,6 @@ namespace InDesign
     /// <summary>
     /// This enumeration identifies the UI color to use for guides, grids, and other objects.
     /// </summary>
-    [TypeIdentifier("526905b8-9008-4086-99a8-67d3ed1b4a17", "InDesign.idUIColors")]
     public enum idUIColors
     {
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 
 using InDesign;
+using Application = InDesign.Application;
 
 namespace VelveLia
 {
