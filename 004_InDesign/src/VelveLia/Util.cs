@@ -14,7 +14,6 @@ using System.Xml;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using KanjiEncoding;
-using Jinmei;
 
 namespace VelveLia
 {
@@ -473,15 +472,15 @@ namespace VelveLia
                 {
                     int c = (int)(0.29891 * bmp.GetPixel(x, y).R +
                         0.58661 * bmp.GetPixel(x, y).G + 0.11448 * bmp.GetPixel(x, y).B);
-                    // Only pixels brighter than 250 are written as bit 0. Everything else is
-                    // written as bit 1.
+                    // Only pixels brighter than 250 are written as bit 1 (white). Everything else
+                    // is written as bit 0 (black).
                     if (c > 250)
                     {
-                        SetIndexedPixel(x, y, ref bmpData, false);
+                        SetIndexedPixel(x, y, ref bmpData, true);
                     }
                     else
                     {
-                        SetIndexedPixel(x, y, ref bmpData, true);
+                        SetIndexedPixel(x, y, ref bmpData, false);
                     }
                 }
             }
@@ -714,7 +713,7 @@ namespace VelveLia
         {
             if (string.IsNullOrEmpty(stylepath)) { return null; }
             string tablestylepath = string.Empty;
-            if (tablestylepath.IndexOf("％TS:") >= 0)
+            if (stylepath.IndexOf("％TS:") >= 0)
             {
                 tablestylepath = stylepath.Substring(4, stylepath.Length - 5);
             }
@@ -843,7 +842,7 @@ namespace VelveLia
         {
             if (string.IsNullOrEmpty(stylepath)) { return null; }
             string cellstylepath = string.Empty;
-            if (cellstylepath.IndexOf("％CS:") >= 0)
+            if (stylepath.IndexOf("％CS:") >= 0)
             {
                 cellstylepath = stylepath.Substring(4, stylepath.Length - 5);
             }
@@ -2507,6 +2506,7 @@ namespace VelveLia
                 sqlOutput[0] = "0";
                 sqlOutput[1] = param;
                 sqlOutput[2] = database_name;
+                return sqlOutput;
             }
             else
             {
