@@ -418,11 +418,10 @@ namespace JAN_BARCODE
 			}
 			else
 			{
-				// The add-on starts with "1011", and each of its five digits is followed by "01",
-				// including the last.
+				// The add-on starts with "1011", and its five digits are separated by "01".
 				nextLocation += PaintStripes("1011", g, barRatio, nextLocation, drawBounds.Y, drawBounds.Height);
-				// The parity pattern comes from the first char returned by Util.modulas10M3W1.
-				string TempLastChar = Util.modulas10M3W1(barCode);
+				// The parity pattern comes from the add-on checksum 3 * (d1 + d3 + d5) + 9 * (d2 + d4) mod 10.
+				string TempLastChar = ((3 * (newChar[0] + newChar[2] + newChar[4] - 3 * '0') + 9 * (newChar[1] + newChar[3] - 2 * '0')) % 10).ToString();
 				var charLastChar = TempLastChar[0];
 				switch (charLastChar)
 				{
@@ -510,7 +509,8 @@ namespace JAN_BARCODE
 					}
 					nextLocation += PaintStripes(sdata, g, barRatio, nextLocation, drawBounds.Y, drawBounds.Height);
 
-					nextLocation += PaintStripes("01", g, barRatio, nextLocation, drawBounds.Y, drawBounds.Height);
+					if (i < 4)
+						nextLocation += PaintStripes("01", g, barRatio, nextLocation, drawBounds.Y, drawBounds.Height);
 				}
 			}
 			return true;

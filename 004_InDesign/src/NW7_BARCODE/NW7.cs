@@ -46,7 +46,8 @@ namespace NW7_BARCODE
 			double res = 600;
 			if (nResolution == 1)
 				res = 1200;
-			res = 2400;
+			else if (nResolution == 2)
+				res = 2400;
 			// Converts points to pixels, because the Graphics below draws in points. At 2400 dpi
 			// one point is 2400/72, about 33.3 pixels.
 			double ratio = res/72;

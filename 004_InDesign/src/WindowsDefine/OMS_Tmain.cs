@@ -1,4 +1,3 @@
-using Share1;
 using System.Linq;
 using UniversalDataBaseAccess;
 using WindowsDefine;

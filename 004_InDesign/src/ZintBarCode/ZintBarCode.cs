@@ -475,7 +475,7 @@ namespace ZintBarCode
                         // 数字のチェック
                         if (data17.All(c => ('0' <= c) && (c <= '9')))
                         {
-                            checkeddata += Util.modulas10M3W1(data17);
+                            checkeddata = apptopedentifier + data17 + Util.modulas10M3W1(data17);
                             return true;
                         }
                     }//----------------------------------
@@ -489,10 +489,7 @@ namespace ZintBarCode
                         // 数字のチェック
                         if (data14.All(c => ('0' <= c) && (c <= '9')))
                         {
-                            // The whole 14-digit string is passed to modulas10M3W1 here, while the
-                            // other branches pass 13 digits. The result therefore depends on how
-                            // that method treats the extra digit.
-                            checkeddata = apptopedentifier + data14.Substring(0, 13) + Util.modulas10M3W1(data14);
+                            checkeddata = apptopedentifier + data14.Substring(0, 13) + Util.modulas10M3W1(data14.Substring(0, 13));
                             return true;
                         }
                     }//----------------------------------
