@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ClosedXML.Excel;
 
 namespace VelveLia
 {
