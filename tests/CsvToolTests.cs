@@ -183,5 +183,145 @@ namespace SpicyTests
                 Assert.Equal(100, Output(csv).Length);
             }
         }
+    
+        UtilRowHandling Rows(string sample, int column, int method)
+        {
+            var form = new UtilRowHandling(true);
+            FormDriver.Run(form, "GetRecordHeaderButton_Click", sample);
+            Ctl<Label>(form, "SelectedNumberLabel").Text = column.ToString();
+            Ctl<ComboBox>(form, "SelectMethodComboBox").SelectedIndex = method;
+            Ctl<TextBox>(form, "OutFolderTextBox").Text = outDir;
+            return form;
+        }
+
+        [Fact]
+        public void RowCopyRepeatsEachRowByItsCount()
+        {
+            string csv = Csv("copy.csv", Encoding.GetEncoding("Shift_JIS"), "山田,2", "佐藤,x", "鈴木,3");
+            using (var form = Rows(csv, 2, 0))
+            {
+                Assert.Equal("処理を終了しました。", FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv).Last());
+                Assert.Equal(new[] { "山田,2", "山田,2", "佐藤,x", "鈴木,3", "鈴木,3", "鈴木,3" }, Output(csv));
+                Ctl<NumericUpDown>(form, "CopyUnitNumericUpDown").Value = 2;
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { 2, 2, 4 }, Output(csv).GroupBy(l => l).Select(g => g.Count()).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SameRowSubstitutionMarksRepeats()
+        {
+            string csv = Csv("same.csv", Encoding.Unicode, "1,東京,A", "2,東京,A", "3,東京,B", "4,大阪,B", "5,大阪,B");
+            using (var form = Rows(csv, 2, 1))
+            {
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { "1,東京,A", "2,〃,A", "3,〃,B", "4,大阪,B", "5,〃,B" }, Output(csv));
+                Ctl<NumericUpDown>(form, "OtherConditionNumericUpDown").Value = 3;
+                Ctl<NumericUpDown>(form, "BlockFirstNumericUpDown").Value = 5;
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { "1,東京,A", "2,〃,A", "3,東京,B", "4,大阪,B", "5,大阪,B" }, Output(csv));
+            }
+        }
+
+        [Fact]
+        public void RowsAreDeletedOrExtractedByContents()
+        {
+            string csv = Csv("del.csv", Encoding.UTF8, "1,東京都", "2,大阪府", "3,京都府");
+            using (var form = Rows(csv, 2, 2))
+            {
+                Ctl<TextBox>(form, "DeleteConditionStringTextBox").Text = "京";
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { "2,大阪府" }, Output(csv));
+                Ctl<CheckBox>(form, "TwoSelectCheckBox").Checked = true;
+                Ctl<ComboBox>(form, "ExistComboBox").SelectedIndex = 1;
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { "1,東京都", "3,京都府" }, Output(csv));
+                Assert.Equal(new[] { "2,大阪府" }, File.ReadAllLines(Path.Combine(outDir, "del_other.csv")));
+                Ctl<ComboBox>(form, "ExistComboBox").SelectedIndex = 2;
+                FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv);
+                Assert.Equal(new[] { "1,東京都", "3,京都府" }, Output(csv));
+            }
+        }
+
+        [Fact]
+        public void RowHandlingChecksItsTargetColumn()
+        {
+            string csv = Csv("c.csv", Encoding.UTF8, "1,2");
+            using (var form = Rows(csv, 3, 0))
+                Assert.Equal(new[] { "対象項目番号が正常ではありません。" }, FormDriver.Run(form, "ExecuteButton_Click"));
+        }
+    
+        [Fact]
+        public void SplittersHandleQuotesTheirOwnWay()
+        {
+            var split = new SplitLine();
+            Assert.Equal(new[] { "a", "b,c", "d\"e", "" }, split.DoubleQuateColumnSplit(',', "a,\"b,c\",\"d\"\"e\",", 0));
+            Assert.Equal(new[] { "a,b", "c" }, split.WithEscapeColumnSplit(',', "a\",\"b,c", 0));
+            Assert.Equal(new[] { "a\"", "\"b", "c" }, split.RawColumnSplit(',', "a\",\"b,c", 0));
+            Assert.Equal(new[] { "a", "b", "", "" }, split.RawColumnSplit(',', "a,b", 4));
+        }
+
+        [Fact]
+        public void WatchFolderSavesTheChosenFolder()
+        {
+            using (var form = new WatchFolder(1))
+            {
+                Assert.Equal(new[] { "フォルダーが選択されていません。" }, FormDriver.Run(form, "ExecuteButton_Click"));
+                FormDriver.Run(form, "SelectFolderButton_Click", outDir);
+                Assert.Equal(new[] { "設定を終了しました。" }, FormDriver.Run(form, "ExecuteButton_Click"));
+            }
+            VelveLia.Properties.Settings.Default.Reload();
+            Assert.Equal(outDir, VelveLia.Properties.Settings.Default.SaveFolder);
+            using (var form = new WatchFolder(1))
+                Assert.Equal("保存フォルダーの設定", form.Text);
+        }
+
+        [Fact]
+        public void Code128ParametersRoundTrip()
+        {
+            const string text = "1,1,0,2,0,30,1.5,1,Arial,10,1";
+            using (var form = new Code128Param(text))
+            {
+                FormDriver.Run(form, "ApllyJan_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(text, form.ParameterText);
+            }
+            using (var form = new Code128Param(""))
+            {
+                FormDriver.Run(form, "ApllyJan_Click");
+                Assert.Equal("1,2,2", form.ParameterText);
+            }
+            using (var form = new Code128Param(",,,,0"))
+            {
+                Assert.Equal(new[] { "高さの指定に誤りがあります。" }, FormDriver.Run(form, "ApllyJan_Click"));
+                Assert.Equal("", form.ParameterText);
+            }
+        }
+
+        [Fact]
+        public void ImpositionTemplateIsSavedAndLoaded()
+        {
+            string path = Path.Combine(dir, "men.csv");
+            using (var form = new PDFMentsuke(new tagDataParam()))
+            {
+                Ctl<ComboBox>(form, "MentsukeCombo").SelectedIndex = 1;
+                Ctl<TextBox>(form, "Setyo").Text = "背丁";
+                Ctl<ComboBox>(form, "comboSyotai").SelectedIndex = 1;
+                Ctl<TextBox>(form, "Setyo1").Text = "-A";
+                FormDriver.Run(form, "Save_Click", path);
+            }
+            var lines = File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS"));
+            Assert.StartsWith("パラメータ,ファイル名,背丁,折丁番号,背標", lines[0]);
+            Assert.StartsWith("8/0,,背丁,1-A,", lines[1]);
+            using (var form = new PDFMentsuke(new tagDataParam()))
+            {
+                FormDriver.Run(form, "Read_Click", path);
+                Assert.Equal(1, Ctl<ComboBox>(form, "MentsukeCombo").SelectedIndex);
+                Assert.Equal("背丁", Ctl<TextBox>(form, "Setyo").Text);
+                Assert.Equal("-A", Ctl<TextBox>(form, "Setyo1").Text);
+                File.WriteAllText(path, "one line only\r\n");
+                Assert.Equal(new[] { "入力形式が異なります。" }, FormDriver.Run(form, "Read_Click", path));
+            }
+        }
     }
 }
