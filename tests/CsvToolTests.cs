@@ -264,6 +264,7 @@ namespace SpicyTests
         [Fact]
         public void WatchFolderSavesTheChosenFolder()
         {
+            VelveLia.Properties.Settings.Default.SaveFolder = "";
             using (var form = new WatchFolder(1))
             {
                 Assert.Equal(new[] { "フォルダーが選択されていません。" }, FormDriver.Run(form, "ExecuteButton_Click"));
