@@ -32,6 +32,11 @@ namespace SpicyTests
 
         public static List<string> Run(Form form, string handler, params object[] answers)
         {
+            return Run(form, handler, form, EventArgs.Empty, answers);
+        }
+
+        public static List<string> Run(Form form, string handler, object sender, EventArgs e, params object[] answers)
+        {
             var queue = new Queue<object>(answers);
             var messages = new List<string>();
             EventHandler idle = (s, e) =>
@@ -64,7 +69,7 @@ namespace SpicyTests
             try
             {
                 if (!form.IsHandleCreated) form.Show();
-                Call(form, handler, form, EventArgs.Empty);
+                Call(form, handler, sender, e);
             }
             finally
             {

@@ -22,6 +22,7 @@ namespace Spicy.Windows.Forms
         Tel = 8,
         Currency = 9,
         CurrencyNoEn = 10,
+        Number = 11,
     }
 
     /// <summary>
@@ -31,6 +32,7 @@ namespace Spicy.Windows.Forms
     {
         None=0,
         Validating=1,
+        Immediately=2,
     }
 
     /// <summary>
@@ -120,6 +122,26 @@ namespace Spicy.Windows.Forms
         }
 
         /// <summary>
+        /// With Immediately the check runs on every change of the text, and the error icon shows
+        /// or clears at once.
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (this.checkedTiming == InputCheckedTiming.Immediately)
+            {
+                string errorString;
+                this.InputCheck(out errorString);
+                if (this.errorProvider == null)
+                {
+                    this.errorProvider = new ErrorProvider();
+                }
+                this.errorProvider.SetError(this, errorString);
+            }
+
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>
         /// On leave a Currency amount is shown in currency format and a CurrencyNoEn amount with
         /// separators, so 1234567 becomes "1,234,567".
         /// </summary>
@@ -176,7 +198,7 @@ namespace Spicy.Windows.Forms
         {
             // Only digits and backspace (0x08) are let through by typing; pasted text does not
             // pass through this handler.
-            if (this.CheckedKind == InputCheckedKind.Currency || this.CheckedKind == InputCheckedKind.CurrencyNoEn)
+            if (this.CheckedKind == InputCheckedKind.Currency || this.CheckedKind == InputCheckedKind.CurrencyNoEn || this.CheckedKind == InputCheckedKind.Number)
             {
                 if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 0x08)
                 {
@@ -723,6 +745,19 @@ namespace Spicy.Windows.Forms
                         if (!checkCurrency.IsMatch(checkStr))
                         {
                             errorMessage = "通貨表記にしてください。";
+                        }
+                        else
+                        {
+                            result = true;
+                        }
+                        break;
+
+                    //数字チェック（符号なし）
+                    case InputCheckedKind.Number:
+
+                        if (!Regex.IsMatch(this.Text, @"^[0-9]+$"))
+                        {
+                            errorMessage = "数字のみ入力してください";
                         }
                         else
                         {

@@ -1,4 +1,3 @@
-using CustomControlLibrary;
 using InDesign;
 using System;
 using System.Collections.Generic;

@@ -27,8 +27,11 @@ namespace VelveLia
                 case "WatchFolder": form = new WatchFolder(param == string.Empty ? 0 : int.Parse(param)); break;
                 case "Code128Param": form = new Code128Param(param); break;
                 case "PDFMentsuke": form = new PDFMentsuke(new tagDataParam()); break;
+                case "UtilPDFFile": form = new UtilPDFFile(bEvaluation); break;
+                case "UtilPDFConvert": form = new UtilPDFConvert(bEvaluation); break;
+                case "CustomJidoriDialog": form = new CustomJidoriDefine.CustomJidoriDialog(); break;
                 default:
-                    Console.Error.WriteLine("usage: VelveLia.exe UtilRegex|UtilRowHandling|UtilSimpleSort|WatchFolder [0-3]|Code128Param [parameters]|PDFMentsuke");
+                    Console.Error.WriteLine("usage: VelveLia.exe UtilRegex|UtilRowHandling|UtilSimpleSort|WatchFolder [0-3]|Code128Param [parameters]|PDFMentsuke|UtilPDFFile|UtilPDFConvert|CustomJidoriDialog");
                     return 2;
             }
             DialogResult result = form.ShowDialog();

@@ -4021,5 +4021,16 @@ namespace VelveLia
                 writer.WriteLine(getdata);
             }
         }
+
+        // UtilPDFConvert's options, in the item order of its combo boxes.
+        public enum ConvertKind { SVG, JPEG, PSD, PNG, GIF, EPS }
+        public enum DittherMethodKind { NoReductionDittherMethod, DittherMethod, PatternDittherMethod, DiffusionDittherMethod }
+        public enum ReductionMethodKind { AdaptiveReductionMethod, ReductionMethod, SelectiveReductionMethod, WebReductionMethod }
+        // RGB, CMYK and grey scale are the combo items; the other spaces have no item.
+        public enum ImageColorSpaceKind { RGBColor, CMYK, GrayScale, LABColor, Indexed, DeviceN, Separation }
+        // Item 0 is Adobe CE fonts.
+        public enum FontKind { SVGFont = 1, OutlineFont = 2 }
+        public enum SubsetKind { NoFonts, GlyphesUsed, CommonEnglish, GlyphesUsedPlusEnglish, CommonRoman, GlyphesUsedPlusRoman, AllGlyphs }
+        public enum EncodingKind { ASCII, UTF8, UTF16 }
     }
 }

@@ -1,4 +1,3 @@
-using CustomControlLibrary;
 using iTextSharp.text.pdf;
 using Microsoft.CSharp.RuntimeBinder;
 using System;

@@ -7,7 +7,7 @@ namespace VelveLia
 {
 	public partial class UtilPDFConvert : System.Windows.Forms.Form
 	{
-        object illApp;
+        dynamic illApp;
         private bool bTrial = true;
         private bool bStayIllust = false;
         System.Drawing.Color pngColor = Color.White;

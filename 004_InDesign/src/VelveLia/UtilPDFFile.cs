@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ZintNetLib;
 
 namespace VelveLia
 {
