@@ -1,4 +1,3 @@
-using big3;
 using InDesign;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

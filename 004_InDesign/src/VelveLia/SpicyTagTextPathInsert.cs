@@ -5,20 +5,13 @@ using System.Security;
 using System.Text;
 using System.Xml.Linq;
 using VelveLia;
-using SpicyLibraResources;
 using InDesign;
-using VelveLia.Xml;
 using static VelveLia.XmlConst;
 using System.Windows.Forms;
-using VelveLia.SpicyTagConst;
-using ClosedXML.Excel;
-using ZintNetLib;
-using CustomControlLibrary;
 using System.Runtime.InteropServices.ComTypes;
 using Application = InDesign.Application;
 using DataFormats = System.Windows.Forms.DataFormats;
 using Rectangle = InDesign.Rectangle;
-using SingleLineBlends;
 namespace VelveLia
 {
     /// <summary>空テキストパス単位の埋め込み</summary>

@@ -1415,5 +1415,27 @@ namespace VelveLia
             ノド元に向って整列,
             ノド元から整列
         }
+
+        /// <summary>The element names of a paragraph and a table cell in the tagged text.</summary>
+        public enum enumTagStringList
+        {
+            p,
+            para,
+            paragraph,
+            tablecell,
+        }
+
+        /// <summary>The attributes of those elements.</summary>
+        public enum attributeName
+        {
+            framestyle,
+            tablestyle,
+            style,
+            dropcaplines,
+            dropcapchars,
+            dropcapstyle,
+            name,
+            align,
+        }
     }
 }

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Linq;
+
+namespace VelveLia
+{
+    /// <summary>
+    /// ParseNode: the interpreter of one child node of a tagged-text paragraph, shared by the story,
+    /// cell and text-path insertion. A text node is appended at the end insertion point; an element
+    /// applies its formatting to the insertion point, interprets what it holds and restores the
+    /// formatting after. A tag it doesn't know is logged, counted in dataErr and its text kept.
+    /// </summary>
+    internal static class SpicyTagParser
+    {
+        /// <summary>The insertion classes' shared state that the tags set.</summary>
+        internal class State
+        {
+            public List<int> KakomiPostSpace;
+            public bool UseTex;
+        }
+
+        internal static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont,
+            Func<InDesign.InsertionPoint> end, XNode node, StreamWriter logWri, int nPageCount,
+            ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori, State state)
+        {
+            XText text = node as XText;
+            if (text != null)
+            {
+                end().Contents = text.Value;
+                return true;
+            }
+            XElement element = node as XElement;
+            if (element == null)
+            {
+                return true;
+            }
+            string tag = element.Name.LocalName;
+            try
+            {
+                var changes = new List<KeyValuePair<string, object>>();
+                Action<string, object> change = (name, value) => changes.Add(new KeyValuePair<string, object>(name, value));
+                Func<string, string> attr = name => element.Attribute(name) == null ? string.Empty : element.Attribute(name).Value;
+                Action<string, string> number = (attribute, name) => { double v; if (double.TryParse(attr(attribute), out v)) change(name, v); };
+                Action<string, string> text2 = (attribute, name) => { if (attr(attribute) != string.Empty) change(name, attr(attribute)); };
+                InDesign.InsertionPoint ip = end();
+                string fontStyle = Convert.ToString(Get(ip, "FontStyle"));
+
+                switch (tag)
+                {
+                    case XmlConst.bold:
+                    case XmlConst.boldlong:
+                        change("FontStyle", fontStyle.Contains("Italic") ? "Bold Italic" : "Bold");
+                        break;
+                    case XmlConst.italic:
+                    case XmlConst.italiclong:
+                        change("FontStyle", fontStyle.Contains("Bold") ? "Bold Italic" : "Italic");
+                        break;
+                    case XmlConst.underline:
+                    case XmlConst.underlinelong:
+                    case XmlConst.strikeout:
+                    case XmlConst.strikeoutlong:
+                        string line = tag.StartsWith("u") ? "Underline" : "StrikeThrough";
+                        change(tag.StartsWith("u") ? "Underline" : "StrikeThru", true);
+                        number(XmlConst.lineweight, line + "Weight");
+                        number(XmlConst.linetint, line + "Tint");
+                        number(XmlConst.lineoffset, line + "Offset");
+                        text2(XmlConst.linekind, line + "Type");
+                        text2(XmlConst.linecolor, line + "Color");
+                        break;
+                    case XmlConst.sub:
+                    case XmlConst.sublong:
+                        change("Position", InDesign.idPosition.idSubscript);
+                        break;
+                    case XmlConst.sup:
+                    case XmlConst.suplong:
+                        change("Position", InDesign.idPosition.idSuperscript);
+                        break;
+                    case XmlConst.font:
+                        text2(XmlConst.fontname, "AppliedFont");
+                        text2(XmlConst.fontstyle, "FontStyle");
+                        number(XmlConst.fontsize, "PointSize");
+                        text2(XmlConst.fontcolor, "FillColor");
+                        number(XmlConst.fonttint, "FillTint");
+                        break;
+                    case XmlConst.baselineshift:
+                        number(XmlConst.shiftoffset, "BaselineShift");
+                        break;
+                    case XmlConst.characterstyle:
+                    case XmlConst.characterstyleold:
+                        InDesign.CharacterStyle style = null;
+                        try
+                        {
+                            style = Util.GetCharStyle(myDoc, attr(XmlConst.stylename));
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (style == null)
+                        {
+                            Log(logWri, RecCont, nPageCount, "文字スタイル「" + attr(XmlConst.stylename) + "」が見つかりません。");
+                            dataErr += 1;
+                        }
+                        else
+                        {
+                            change("AppliedCharacterStyle", style);
+                        }
+                        break;
+                    case XmlConst.carrigereturn:
+                    case XmlConst.htmlreturn:
+                        end().Contents = "\r";
+                        return true;
+                    case XmlConst.shiftreturn:
+                    case XmlConst.shiftreturnlong:
+                    case XmlConst.softreturnlong:
+                        end().Contents = InDesign.idSpecialCharacters.idForcedLineBreak;
+                        return true;
+                    case XmlConst.specialchara:
+                    case XmlConst.specialcharalong:
+                        object special = SpecialCharacter(attr(XmlConst.specialchartype), attr(XmlConst.specialcharsort));
+                        if (special == null)
+                        {
+                            Log(logWri, RecCont, nPageCount, "特殊文字「" + attr(XmlConst.specialchartype) + "/" + attr(XmlConst.specialcharsort) + "」は指定できません。");
+                            dataErr += 1;
+                            return true;
+                        }
+                        end().Contents = special;
+                        return true;
+                    case XmlConst.tatetyuuyoko:
+                        change("Tatechuyoko", true);
+                        number(XmlConst.tatetyuleftrightposition, "TatechuyokoXOffset");
+                        number(XmlConst.tatetyuupdownposition, "TatechuyokoYOffset");
+                        break;
+                    case XmlConst.charrotation:
+                        number(XmlConst.charrotationangle, "CharacterRotation");
+                        break;
+                    case XmlConst.chardirection:
+                        string direction = attr(XmlConst.chardirectionvalue);
+                        change("CharacterDirection", direction == "rtl" || direction == "右から左" ? InDesign.idCharacterDirectionOptions.idRightToLeftDirection
+                            : direction == "ltr" || direction == "左から右" ? InDesign.idCharacterDirectionOptions.idLeftToRightDirection
+                            : InDesign.idCharacterDirectionOptions.idDefaultDirection);
+                        break;
+                    case XmlConst.charalign:
+                        change("CharacterAlignment", CharacterAlignment(XmlConst.getCharcterAlignment(attr(XmlConst.charalignment))));
+                        break;
+                    case XmlConst.kenten:
+                    case XmlConst.bouten:
+                        XmlConst.KentenSyurui kind;
+                        if (!Enum.TryParse(attr(XmlConst.kentenkind), out kind)) kind = XmlConst.KentenSyurui.ゴマ;
+                        change("KentenKind", KentenCharacter(kind));
+                        change("KentenPosition", attr(XmlConst.kentenposition) == XmlConst.KentenIti.下.ToString() ? InDesign.idRubyKentenPosition.idBelowLeft : InDesign.idRubyKentenPosition.idAboveRight);
+                        change("KentenAlignment", attr(XmlConst.kentenalign) == XmlConst.KentenAlign.肩付き.ToString() ? InDesign.idKentenAlignment.idAlignKentenLeft : InDesign.idKentenAlignment.idAlignKentenCenter);
+                        text2(XmlConst.kentencolor, "KentenFillColor");
+                        number(XmlConst.kentenoffset, "KentenPlacement");
+                        number(XmlConst.kententint, "KentenTint");
+                        break;
+                    case XmlConst.bunkin:
+                        change("BunriKinshi", true);
+                        break;
+                    case XmlConst.otf:
+                        change("OTFRomanItalics", attr(XmlConst.otfitalic) != "false" && attr(XmlConst.otfitalic) != "0");
+                        break;
+                    default:
+                        Log(logWri, RecCont, nPageCount, "タグ「" + tag + "」は処理できません。文字列のみ挿入します。");
+                        dataErr += 1;
+                        end().Contents = element.Value;
+                        return true;
+                }
+
+                var saved = new List<KeyValuePair<string, object>>();
+                foreach (var c in changes)
+                {
+                    saved.Add(new KeyValuePair<string, object>(c.Key, Get(ip, c.Key)));
+                    Put(ip, c.Key, c.Value);
+                }
+                foreach (XNode child in element.Nodes())
+                {
+                    if (!ParseNode(app, myDoc, myAssets, RecCont, end, child, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state))
+                    {
+                        return false;
+                    }
+                }
+                ip = end();
+                saved.Reverse();
+                foreach (var s in saved)
+                {
+                    Put(ip, s.Key, s.Value);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log(logWri, RecCont, nPageCount, "タグ「" + tag + "」の処理中にエラーが発生しました。" + e.Message);
+                dataErr += 1;
+                return false;
+            }
+        }
+
+        static object Get(InDesign.InsertionPoint ip, string name)
+        {
+            return typeof(InDesign.InsertionPoint).GetProperty(name).GetValue(ip);
+        }
+
+        static void Put(InDesign.InsertionPoint ip, string name, object value)
+        {
+            var property = typeof(InDesign.InsertionPoint).GetProperty(name);
+            if (value == null && property.PropertyType.IsValueType)
+            {
+                value = Activator.CreateInstance(property.PropertyType);
+            }
+            property.SetValue(ip, value);
+        }
+
+        static void Log(StreamWriter logWri, tagDataParam RecCont, int nPageCount, string message)
+        {
+            if (logWri != null)
+            {
+                logWri.WriteLine("！！\t" + Convert.ToString(nPageCount + (RecCont.startPage <= 1 ? 0 : RecCont.startPage - 1)) + "ページ\t" + message);
+            }
+        }
+
+        static InDesign.idCharacterAlignment CharacterAlignment(XmlConst.CharcterAlign align)
+        {
+            switch (align)
+            {
+                case XmlConst.CharcterAlign.仮想ボディの上: return InDesign.idCharacterAlignment.idAlignEmTop;
+                case XmlConst.CharcterAlign.欧文ベースライン: return InDesign.idCharacterAlignment.idAlignBaseline;
+                case XmlConst.CharcterAlign.仮想ボディの下: return InDesign.idCharacterAlignment.idAlignEmBottom;
+                case XmlConst.CharcterAlign.平均字面の上: return InDesign.idCharacterAlignment.idAlignICFTop;
+                case XmlConst.CharcterAlign.平均字面の下: return InDesign.idCharacterAlignment.idAlignICFBottom;
+                default: return InDesign.idCharacterAlignment.idAlignEmCenter;
+            }
+        }
+
+        static InDesign.idKentenCharacter KentenCharacter(XmlConst.KentenSyurui kind)
+        {
+            switch (kind)
+            {
+                case XmlConst.KentenSyurui.白ゴマ: return InDesign.idKentenCharacter.idKentenWhiteSesameDot;
+                case XmlConst.KentenSyurui.黒丸:
+                case XmlConst.KentenSyurui.小さい黒丸: return InDesign.idKentenCharacter.idKentenBlackCircle;
+                case XmlConst.KentenSyurui.白丸:
+                case XmlConst.KentenSyurui.小さい白丸:
+                case XmlConst.KentenSyurui.蛇の目:
+                case XmlConst.KentenSyurui.二重丸: return InDesign.idKentenCharacter.idKentenWhiteCircle;
+                case XmlConst.KentenSyurui.黒三角: return InDesign.idKentenCharacter.idKentenBlackTriangle;
+                case XmlConst.KentenSyurui.白三角: return InDesign.idKentenCharacter.idKentenWhiteTriangle;
+                case XmlConst.KentenSyurui.なし: return InDesign.idKentenCharacter.idNone;
+                default: return InDesign.idKentenCharacter.idKentenSesameDot;
+            }
+        }
+
+        /// <summary>
+        /// The character of a sc tag: one of InDesign's special characters, or the Unicode
+        /// character of the kind where InDesign has none; null for an unknown type or kind.
+        /// </summary>
+        static object SpecialCharacter(string type, string kind)
+        {
+            switch (XmlConst.GetSpecialCharType(type))
+            {
+                case XmlConst.SpecialCharType.記号:
+                    switch (XmlConst.GetSpecialCharSymbol(kind))
+                    {
+                        case XmlConst.Symbol.ビュレット: return InDesign.idSpecialCharacters.idBulletCharacter;
+                        case XmlConst.Symbol.中点: return "・";
+                        case XmlConst.Symbol.著作権: return InDesign.idSpecialCharacters.idCopyrightSymbol;
+                        case XmlConst.Symbol.省略記号: return InDesign.idSpecialCharacters.idEllipsisCharacter;
+                        case XmlConst.Symbol.段落記号: return InDesign.idSpecialCharacters.idParagraphSymbol;
+                        case XmlConst.Symbol.登録商標: return InDesign.idSpecialCharacters.idRegisteredTrademark;
+                        case XmlConst.Symbol.セクション: return InDesign.idSpecialCharacters.idSectionSymbol;
+                        case XmlConst.Symbol.商標: return InDesign.idSpecialCharacters.idTrademarkSymbol;
+                    }
+                    break;
+                case XmlConst.SpecialCharType.マーカー:
+                    switch (XmlConst.GetSpecialCharMarker(kind))
+                    {
+                        case XmlConst.Maraker.現在のページ: return InDesign.idSpecialCharacters.idAutoPageNumber;
+                        case XmlConst.Maraker.次ページ: return InDesign.idSpecialCharacters.idNextPageNumber;
+                        case XmlConst.Maraker.前ページ: return InDesign.idSpecialCharacters.idPreviousPageNumber;
+                        case XmlConst.Maraker.セクションマーカー: return InDesign.idSpecialCharacters.idSectionMarker;
+                    }
+                    break;
+                case XmlConst.SpecialCharType.ハイフンダッシュ:
+                    switch (XmlConst.GetSpecialCharHyphen(kind))
+                    {
+                        case XmlConst.Hyphen.EMダーシ: return InDesign.idSpecialCharacters.idEmDash;
+                        case XmlConst.Hyphen.ENダーシ: return InDesign.idSpecialCharacters.idEnDash;
+                        case XmlConst.Hyphen.任意ハイフン: return InDesign.idSpecialCharacters.idDiscretionaryHyphen;
+                        case XmlConst.Hyphen.分離禁止ハイフン: return InDesign.idSpecialCharacters.idNonbreakingHyphen;
+                    }
+                    break;
+                case XmlConst.SpecialCharType.引用符:
+                    switch (XmlConst.GetSpecialCharQuot(kind))
+                    {
+                        case XmlConst.Quotation.左二重引用符: return "\u201C";
+                        case XmlConst.Quotation.右二重引用符: return "\u201D";
+                        case XmlConst.Quotation.左引用符: return "\u2018";
+                        case XmlConst.Quotation.右引用符: return "\u2019";
+                        case XmlConst.Quotation.半角二重引用符: return "\"";
+                        case XmlConst.Quotation.半角一重引用符: return "'";
+                    }
+                    break;
+                case XmlConst.SpecialCharType.スペース:
+                    var spaces = new Dictionary<XmlConst.Space, string>
+                    {
+                        { XmlConst.Space.全角スペース, "\u3000" }, { XmlConst.Space.EMスペース, "\u2003" }, { XmlConst.Space.ENスペース, "\u2002" },
+                        { XmlConst.Space.分離禁止スペース, "\u00A0" }, { XmlConst.Space.分離禁止固定スペース, "\u202F" }, { XmlConst.Space.極細, "\u200A" },
+                        { XmlConst.Space.六分の一, "\u2006" }, { XmlConst.Space.細い, "\u2009" }, { XmlConst.Space.四分の一, "\u2005" },
+                        { XmlConst.Space.三分の一, "\u2004" }, { XmlConst.Space.句読点の幅, "\u2008" }, { XmlConst.Space.数字の幅, "\u2007" },
+                        { XmlConst.Space.フラッシュスペース, "\u2001" },
+                    };
+                    string space;
+                    return spaces.TryGetValue(XmlConst.GetSpecialCharSpace(kind), out space) ? space : null;
+                case XmlConst.SpecialCharType.その他:
+                    switch (XmlConst.GetSpecialCharOther(kind))
+                    {
+                        case XmlConst.OtherChar.タブ: return "\t";
+                        case XmlConst.OtherChar.右インデント: return InDesign.idSpecialCharacters.idRightIndentTab;
+                        case XmlConst.OtherChar.ここまでインデント: return InDesign.idSpecialCharacters.idIndentHereTab;
+                        case XmlConst.OtherChar.結合なし: return "\u200C";
+                    }
+                    break;
+            }
+            return null;
+        }
+    }
+
+    public partial class SpicyTagStoryInsert
+    {
+        private static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont, InDesign.Story myStory,
+            XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, ref int totalOver, ref int noRepair, CustomJidori cujidori)
+        {
+            var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myStory.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            usetex = state.UseTex;
+            return result;
+        }
+    }
+
+    public partial class SpicyTagCellInsert
+    {
+        private static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont, InDesign.Cell myCell,
+            XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori)
+        {
+            var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myCell.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            usetex = state.UseTex;
+            return result;
+        }
+    }
+
+    public partial class SpicyTagTextPathInsert
+    {
+        private static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont, InDesign.Story myStory,
+            XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori)
+        {
+            var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myStory.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            usetex = state.UseTex;
+            return result;
+        }
+    }
+}
