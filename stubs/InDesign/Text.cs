@@ -39,6 +39,13 @@ namespace InDesignStandIn
             if (attrs != null) yield return new KeyValuePair<string, IDictionary<string, object>>(sb.ToString(), attrs);
         }
 
+        /// <summary>An attribute of the n-th character (1-based), null when it was never set.</summary>
+        public object Attribute(int n, string name)
+        {
+            object v;
+            return Chars[n - 1].A.TryGetValue(name, out v) ? v : null;
+        }
+
         internal Range All { get { return new Text().Of(this, 0, Chars.Count); } }
 
         protected override object GetValue(string name) { return All.Value(name); }
