@@ -113,6 +113,10 @@ namespace SpicyTests
             Assert.True(SpicyTagCellInsert.InsertString(app, doc, frame, new Table(), null, new tagDataParam(), cell, "<tablecell><p>セル<b>太</b></p></tablecell>", log, 1,
                 ref dataErr, ref noPath, ref tex, new CustomJidori(null)));
             Assert.Equal("セル太", (string)cell.Contents);
+            var raw = new Cell();
+            Assert.True(SpicyTagCellInsert.InsertString(app, doc, frame, new Table(), null, new tagDataParam(), raw, "<?xml version=\"1.0\"?><tablecell><p>生</p></tablecell>", log, 1,
+                ref dataErr, ref noPath, ref tex, new CustomJidori(null)));
+            Assert.Equal("生", (string)raw.Contents);
             Assert.Equal("Bold", cell.Text.Attribute(3, "FontStyle"));
 
             var story = (Story)frame.ParentStory;

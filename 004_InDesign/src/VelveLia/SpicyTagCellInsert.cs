@@ -142,6 +142,10 @@ namespace VelveLia
                     sb.Append("</" + XmlConst.enumTagStringList.tablecell.ToString() + ">");
                 }
             }
+            else
+            {
+                sb.Append(data);
+            }
 
             try
             {
