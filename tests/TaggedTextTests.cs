@@ -125,5 +125,74 @@ namespace SpicyTests
             Assert.Equal("パス線\r", (string)story.Contents);
             Assert.Equal(true, story.Attribute(3, "Underline"));
         }
+
+        [Fact]
+        public void HyperlinksGoToAddressesAndTextAnchors()
+        {
+            var story = InsertStory("<p><hyper path=\"https://example.com/\" name=\"例\" hilite=\"アウトライン\" bordercolor=\"ライトグレー\" borderstyle=\"点線\">ウェブ</hyper>"
+                + "<hyper type=\"target\" destname=\"章\">章</hyper><hyper type=\"anchor\" destname=\"章\">前</hyper><hyper type=\"anchor\" destname=\"無\">無</hyper><hyper>空</hyper></p>");
+            Assert.Equal("ウェブ章前無空\r", (string)story.Contents);
+            Assert.Equal(2, doc.Hyperlinks.Count);
+            Hyperlink url = doc.Hyperlinks["例"];
+            Assert.Equal("ウェブ", ((Text)((HyperlinkTextSource)url.Source).SourceText).Contents);
+            Assert.Equal("https://example.com/", ((HyperlinkURLDestination)url.Destination).DestinationURL);
+            Assert.Equal(InDesign.idHyperlinkAppearanceHighlight.idOutline, url.Highlight);
+            Assert.Equal(InDesign.idUIColors.idLightGray, url.BorderColor);
+            Assert.Equal(InDesign.idHyperlinkAppearanceStyle.idDashed, url.BorderStyle);
+            Assert.Equal("章", ((Text)((HyperlinkTextDestination)doc.Hyperlinks[2].Destination).DestinationText).Contents);
+            Assert.Equal(2, dataErr);
+            Assert.Contains("テキストアンカー「無」が見つかりません。", LogText());
+            Assert.Contains("ハイパーリンクのURLがありません。", LogText());
+        }
+
+        [Fact]
+        public void ParagraphAttributesStyleAlignAndDropCap()
+        {
+            var style = doc.ParagraphStyleList.Keep(new ParagraphStyle { Name = "見出し" });
+            var story = InsertStory("<p name=\"見出し\" align=\"右揃え\" dropcaplines=\"2\" dropcapchars=\"1\">冒頭</p>\r\n<p>次</p>");
+            Assert.Same(style, Attr(story, 1, "AppliedParagraphStyle"));
+            Assert.Equal(InDesign.idJustification.idRightAlign, Attr(story, 1, "Justification"));
+            Assert.Equal(2, Convert.ToInt32(Attr(story, 1, "DropCapLines")));
+            Assert.Null(Attr(story, 4, "AppliedParagraphStyle"));
+        }
+
+        [Fact]
+        public void ShibariNarrowsTheCharactersFromItsOffsetAndLogsWhenItCantFit()
+        {
+            // The stand-in sets one line a paragraph, so a limit of 0 lines can never be met.
+            var story = InsertStory("<p shibari=\"0\" shibarioffset=\"2\" stepvalue=\"10\">縛り</p>");
+            Assert.Null(Attr(story, 1, "HorizontalScale"));
+            Assert.Equal(30d, (double)Attr(story, 2, "HorizontalScale"), 6);
+            Assert.Contains("段落縛りが行えませんでした。", LogText());
+            Assert.Equal(1, dataErr);
+        }
+
+        [Fact]
+        public void AnchorBlockIndentsItsParagraphs()
+        {
+            var story = InsertStory("<ancblock rindent=\"5\"><p>一</p><p>二</p></ancblock>\r\n<ancblock lindent=\"3\" indentfirst=\"true\"><p>三</p><p>四</p></ancblock>\r\n<p>後</p>");
+            Assert.Equal("一\r二\r三\r四\r後\r", (string)story.Contents);
+            Assert.Equal(5d, Attr(story, 1, "RightIndent"));
+            Assert.Equal(5d, Attr(story, 3, "RightIndent"));
+            Assert.Equal(3d, Attr(story, 5, "LeftIndent"));
+            Assert.Equal(0d, Attr(story, 7, "LeftIndent") ?? 0d);
+            Assert.Equal(0d, Attr(story, 9, "RightIndent") ?? 0d);
+        }
+
+        [Fact]
+        public void HeadingSpanningColumnsGetsItsOwnFrameAndNextColumnStarts()
+        {
+            ((TextFramePreference)frame.TextFramePreferences).TextColumnCount = 2;
+            doc.ObjectStyleList.Keep(new ObjectStyle { Name = "見出し枠" });
+            var story = InsertStory("<p dannukimidashi=\"全段\" framestyle=\"見出し枠\" hight=\"30\">大<b>見出し</b></p>\r\n<p startposition=\"次段\">段頭</p>\r\n<p>続き</p>");
+            Assert.Equal(2, doc.TextFrames.Count);
+            var heading = (TextFrame)doc.TextFrames[2];
+            Assert.Equal("大見出し", (string)heading.Contents);
+            Assert.Equal("Bold", ((Story)heading.ParentStory).Attribute(2, "FontStyle"));
+            Assert.Equal(new object[] { 0d, 70d, 200d, 100d }, (object[])heading.GeometricBounds);
+            Assert.Equal("段頭\r続き\r", (string)story.Contents);
+            Assert.Equal(InDesign.idStartParagraph.idNextColumn, Attr(story, 1, "StartParagraph"));
+            Assert.Equal(InDesign.idStartParagraph.idAnywhere, Attr(story, 4, "StartParagraph"));
+        }
     }
 }

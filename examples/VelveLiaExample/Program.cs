@@ -81,6 +81,12 @@ static class Program
             string attrs = string.Join(" ", run.Value.Where(a => !IsUnset(a.Value)).OrderBy(a => a.Key).Select(a => a.Key + "=" + Show(a.Value)));
             Console.WriteLine("[" + run.Key.Replace("\r", "\u21b5").Replace("\n", "\u2193") + "] " + attrs);
         }
+        foreach (Hyperlink link in doc.Hyperlinks)
+        {
+            dynamic to = link.Destination;
+            Console.WriteLine("hyperlink " + link.Name + ": [" + ((dynamic)((HyperlinkTextSource)link.Source).SourceText).Contents + "] -> "
+                + (to is HyperlinkURLDestination ? to.DestinationURL : "[" + to.DestinationText.Contents + "]") + " " + link.Highlight + " " + link.BorderColor);
+        }
         return ok ? 0 : 1;
     }
 

@@ -228,7 +228,6 @@ namespace InDesignStandIn
 
     public partial class Texts : Coll, InDesign.Texts
     {
-        public InDesign.Objects ItemByRange(object From, object To) { throw NotSupported(); }
     }
 
     public partial class Text : Range, InDesign.Text
@@ -392,7 +391,6 @@ namespace InDesignStandIn
     {
         public dynamic AppliedParagraphStyle { get { return Get<dynamic>("AppliedParagraphStyle"); } set { Set("AppliedParagraphStyle", value); } }
         public InDesign.AnchoredObjectSetting AnchoredObjectSettings { get { return Get<InDesign.AnchoredObjectSetting>("AnchoredObjectSettings"); } set { Set("AnchoredObjectSettings", value); } }
-        public InDesign.StoryPreference StoryPreferences { get { return Get<InDesign.StoryPreference>("StoryPreferences"); } set { Set("StoryPreferences", value); } }
     }
 
     public partial class ObjectStyleGroups : Coll, InDesign.ObjectStyleGroups
@@ -513,7 +511,6 @@ namespace InDesignStandIn
 
     public partial class HyperlinkTextSources : Coll, InDesign.HyperlinkTextSources
     {
-        public InDesign.HyperlinkTextSource Add(InDesign.Text Source) { throw NotSupported(); }
     }
 
     public partial class HyperlinkTextSource : Item, InDesign.HyperlinkTextSource
@@ -522,7 +519,6 @@ namespace InDesignStandIn
 
     public partial class HyperlinkURLDestinations : Coll, InDesign.HyperlinkURLDestinations
     {
-        public InDesign.HyperlinkURLDestination Add(object Destination) { throw NotSupported(); }
     }
 
     public partial class HyperlinkURLDestination : Item, InDesign.HyperlinkURLDestination

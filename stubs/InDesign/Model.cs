@@ -326,3 +326,11 @@ namespace InDesignStandIn
         }
     }
 }
+
+namespace InDesignStandIn
+{
+    public partial class ObjectStyle
+    {
+        public InDesign.StoryPreference StoryPreferences { get; set; } = new StoryPreference();
+    }
+}

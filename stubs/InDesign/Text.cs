@@ -95,11 +95,18 @@ namespace InDesignStandIn
         // story's typing attributes, so they last from one InsertionPoints[-1] to the next.
         Dictionary<string, object> IpAttrs { get { return Start >= Story.Chars.Count ? Story.EndAttrs : ipAttrs; } }
 
+        // InDesign's own values of paragraph attributes never set.
+        static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
+        {
+            { "LeftIndent", 0.0 }, { "RightIndent", 0.0 }, { "FirstLineIndent", 0.0 }, { "SpaceBefore", 0.0 }, { "SpaceAfter", 0.0 },
+            { "HorizontalScale", 100.0 }, { "VerticalScale", 100.0 },
+        };
+
         internal object Value(string name)
         {
             object v;
             var first = Covered.FirstOrDefault();
-            return (first != null ? first.A : IpAttrs).TryGetValue(name, out v) ? v : null;
+            return (first != null ? first.A : IpAttrs).TryGetValue(name, out v) || Defaults.TryGetValue(name, out v) ? v : null;
         }
 
         internal void Put(string name, object value)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 
 namespace VelveLia
@@ -21,13 +22,14 @@ namespace VelveLia
         }
 
         internal static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont,
-            Func<InDesign.InsertionPoint> end, XNode node, StreamWriter logWri, int nPageCount,
+            object container, XNode node, StreamWriter logWri, int nPageCount,
             ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori, State state)
         {
-            XText text = node as XText;
-            if (text != null)
+            dynamic text = container;
+            Func<InDesign.InsertionPoint> end = () => text.InsertionPoints[-1];
+            if (node is XText)
             {
-                end().Contents = text.Value;
+                end().Contents = ((XText)node).Value;
                 return true;
             }
             XElement element = node as XElement;
@@ -160,6 +162,8 @@ namespace VelveLia
                     case XmlConst.otf:
                         change("OTFRomanItalics", attr(XmlConst.otfitalic) != "false" && attr(XmlConst.otfitalic) != "0");
                         break;
+                    case XmlConst.hyperlink:
+                        break;
                     default:
                         Log(logWri, RecCont, nPageCount, "タグ「" + tag + "」は処理できません。文字列のみ挿入します。");
                         dataErr += 1;
@@ -173,9 +177,10 @@ namespace VelveLia
                     saved.Add(new KeyValuePair<string, object>(c.Key, Get(ip, c.Key)));
                     Put(ip, c.Key, c.Value);
                 }
+                int first = (int)text.Characters.Count + 1;
                 foreach (XNode child in element.Nodes())
                 {
-                    if (!ParseNode(app, myDoc, myAssets, RecCont, end, child, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state))
+                    if (!ParseNode(app, myDoc, myAssets, RecCont, container, child, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state))
                     {
                         return false;
                     }
@@ -186,6 +191,13 @@ namespace VelveLia
                 {
                     Put(ip, s.Key, s.Value);
                 }
+                int last = (int)text.Characters.Count;
+                string error = last < first ? null : After(tag, myDoc, (InDesign.Text)text.Texts.ItemByRange(text.Characters[first], text.Characters[last])[1], attr);
+                if (error != null)
+                {
+                    Log(logWri, RecCont, nPageCount, error);
+                    dataErr += 1;
+                }
                 return true;
             }
             catch (Exception e)
@@ -194,6 +206,74 @@ namespace VelveLia
                 dataErr += 1;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// What an element does to the text it holds once that text is in: the hyperlink of a
+        /// hyper tag. Returns the message to log when it can't be done.
+        /// </summary>
+        static string After(string tag, InDesign.Document myDoc, InDesign.Text text, Func<string, string> attr)
+        {
+            switch (tag)
+            {
+                case XmlConst.hyperlink:
+                    return Hyperlink(myDoc, text, attr);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// type "url" (the default) links the text to the address in path; "anchor" links it to
+        /// the text anchor named destname; "target" makes the text that anchor.
+        /// </summary>
+        static string Hyperlink(InDesign.Document myDoc, InDesign.Text text, Func<string, string> attr)
+        {
+            dynamic doc = myDoc;
+            string type = attr(XmlConst.hyperlinktype).ToLower();
+            string destname = attr(XmlConst.hyperlinkdestinationname);
+            dynamic destination = null;
+            if (type == "target")
+            {
+                destination = doc.HyperlinkTextDestinations.Add(text);
+                if (destname != string.Empty) destination.Name = destname;
+                return null;
+            }
+            if (type == "anchor")
+            {
+                foreach (dynamic d in doc.HyperlinkTextDestinations)
+                {
+                    if (d.Name == destname) destination = d;
+                }
+                if (destination == null) return "テキストアンカー「" + destname + "」が見つかりません。";
+            }
+            else
+            {
+                if (attr(XmlConst.hyperlinkurlpath) == string.Empty) return "ハイパーリンクのURLがありません。";
+                destination = (InDesign.HyperlinkURLDestination)doc.HyperlinkURLDestinations.Add(attr(XmlConst.hyperlinkurlpath));
+                if (destname != string.Empty) destination.Name = destname;
+            }
+            InDesign.HyperlinkTextSource source = doc.HyperlinkTextSources.Add(text);
+            if (attr(XmlConst.hyperlinksourcename) != string.Empty) source.Name = attr(XmlConst.hyperlinksourcename);
+            InDesign.Hyperlink link = doc.Hyperlinks.Add(source, destination);
+            if (attr(XmlConst.hyperlinkname) != string.Empty) link.Name = attr(XmlConst.hyperlinkname);
+            link.Visible = attr(XmlConst.hyperlinkvisible) != "false" && attr(XmlConst.hyperlinkvisible) != "0";
+            link.Highlight = new[] { InDesign.idHyperlinkAppearanceHighlight.idNone, InDesign.idHyperlinkAppearanceHighlight.idInvert,
+                InDesign.idHyperlinkAppearanceHighlight.idOutline, InDesign.idHyperlinkAppearanceHighlight.idInset }[(int)XmlConst.GetHyperLinkHilite(attr(XmlConst.hyperlinkhilite))];
+            link.Width = new[] { InDesign.idHyperlinkAppearanceWidth.idThin, InDesign.idHyperlinkAppearanceWidth.idMedium,
+                InDesign.idHyperlinkAppearanceWidth.idThick }[(int)XmlConst.GetHyperLinkBorderWidth(attr(XmlConst.hyperlinklinewidth))];
+            XmlConst.HyperLinkBorderStyles style = XmlConst.GetHyperLinkBorderStyle(attr(XmlConst.hyperlinkborderstyle));
+            if (style != XmlConst.HyperLinkBorderStyles.なし)
+            {
+                link.BorderStyle = style == XmlConst.HyperLinkBorderStyles.点線 ? InDesign.idHyperlinkAppearanceStyle.idDashed : InDesign.idHyperlinkAppearanceStyle.idSolid;
+            }
+            // HyperLinkBorderColors names InDesign's UI colors in the order of their English names.
+            XmlConst.HyperLinkBorderColors color = XmlConst.GetHyperLinkBorderColor(attr(XmlConst.hyperlinkbordercolor));
+            if (color != XmlConst.HyperLinkBorderColors.なし)
+            {
+                string[] names = Enum.GetNames(typeof(InDesign.idUIColors)).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+                link.BorderColor = Enum.Parse(typeof(InDesign.idUIColors), names[(int)color]);
+            }
+            return null;
         }
 
         static object Get(InDesign.InsertionPoint ip, string name)
@@ -331,7 +411,7 @@ namespace VelveLia
             XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, ref int totalOver, ref int noRepair, CustomJidori cujidori)
         {
             var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
-            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myStory.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, myStory, node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
             usetex = state.UseTex;
             return result;
         }
@@ -343,7 +423,7 @@ namespace VelveLia
             XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori)
         {
             var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
-            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myCell.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, myCell, node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
             usetex = state.UseTex;
             return result;
         }
@@ -355,7 +435,7 @@ namespace VelveLia
             XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, CustomJidori cujidori)
         {
             var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
-            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, () => myStory.InsertionPoints[-1], node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
+            bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, myStory, node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
             usetex = state.UseTex;
             return result;
         }
