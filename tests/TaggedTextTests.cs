@@ -194,5 +194,87 @@ namespace SpicyTests
             Assert.Equal(InDesign.idStartParagraph.idNextColumn, Attr(story, 1, "StartParagraph"));
             Assert.Equal(InDesign.idStartParagraph.idAnywhere, Attr(story, 4, "StartParagraph"));
         }
+
+        [Fact]
+        public void RubyIsGroupOrPerCharacterAndNeedsItsReading()
+        {
+            var story = InsertStory("<p><ruby><rb>漢字</rb><rp>(</rp><rt>かんじ</rt><rp>)</rp></ruby><ruby kind=\"モノルビ\" position=\"下\" align=\"肩付き\" size=\"6\" overhang=\"親１文字分\">"
+                + "<rb>東京</rb><rt>とう/きょう</rt></ruby><ruby kind=\"モノルビ\"><rb>大阪</rb><rt>おおさか</rt></ruby><ruby><rb>無</rb></ruby></p>");
+            Assert.Equal("漢字東京大阪無\r", (string)story.Contents);
+            Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 2, "RubyType"));
+            Assert.Equal("かんじ", Attr(story, 1, "RubyString"));
+            Assert.Equal(InDesign.idRubyAlignments.idRubyCenter, Attr(story, 1, "RubyAlignment"));
+            Assert.Equal(InDesign.idRubyTypes.idPerCharacterRuby, Attr(story, 4, "RubyType"));
+            Assert.Equal("きょう", Attr(story, 4, "RubyString"));
+            Assert.Equal(InDesign.idRubyKentenPosition.idBelowLeft, Attr(story, 3, "RubyPosition"));
+            Assert.Equal(InDesign.idRubyAlignments.idRubyLeft, Attr(story, 3, "RubyAlignment"));
+            Assert.Equal(InDesign.idRubyOverhang.idRubyOverhangOneChar, Attr(story, 4, "RubyParentOverhangAmount"));
+            Assert.Equal(6d, Attr(story, 3, "RubyFontSize"));
+            // A mono reading that doesn't split into one part a character goes over the whole base.
+            Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 5, "RubyType"));
+            Assert.Null(Attr(story, 7, "RubyString"));
+            Assert.Equal(1, dataErr);
+            Assert.Contains("ルビ「無」にルビ文字列がありません。", LogText());
+        }
+
+        [Fact]
+        public void WarichuAndJidoriSetTheirText()
+        {
+            var story = InsertStory("<p>本<wari lines=\"2\" justify=\"センター均等\">割注<wr/>二行</wari><jidori span=\"4\">字取</jidori></p>");
+            Assert.Equal("本割注\n二行字取\r", (string)story.Contents);
+            Assert.Equal(true, Attr(story, 2, "Warichu"));
+            Assert.Equal((short)2, Attr(story, 4, "WarichuLines"));
+            Assert.Equal(InDesign.idWarichuAlignment.idCenterJustified, Attr(story, 6, "WarichuAlignment"));
+            Assert.NotEqual(true, Attr(story, 8, "Warichu"));
+            Assert.Equal((short)4, Attr(story, 8, "Jidori"));
+        }
+
+        [Fact]
+        public void PersonNamesGetReadingsVariantsAndSpacing()
+        {
+            var story = InsertStory("<p><jinmei span=\"6\" position=\"下\" gaijifont=\"外字\">山(やま)田　太＜jp90＞郎</jinmei>|<jinmei span=\"4\" method=\"字空き\">林(gはやし)　一</jinmei>|<jinmei>一　二　三</jinmei></p>");
+            Assert.Equal("山田　太郎|林　一|一　二　三\r", (string)story.Contents);
+            Assert.Equal("やま", Attr(story, 1, "RubyString"));
+            Assert.Equal(InDesign.idRubyKentenPosition.idBelowLeft, Attr(story, 1, "RubyPosition"));
+            Assert.Equal(InDesign.idAlternateGlyphForms.idJIS90Form, Attr(story, 4, "GlyphForm"));
+            Assert.Equal("外字", Attr(story, 4, "AppliedFont"));
+            Assert.Equal(250d, Attr(story, 1, "Tracking"));
+            Assert.Null(Attr(story, 5, "Tracking"));
+            Assert.Equal("はやし", Attr(story, 7, "RubyString"));
+            Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 7, "RubyType"));
+            Assert.Equal((short)4, Attr(story, 9, "Jidori"));
+            Assert.Equal(1, dataErr);
+            Assert.Contains("人名「一　二　三」は姓と名に分けられません。", LogText());
+        }
+
+        [Fact]
+        public void CustomSpacingTableOverridesTheMethod()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[] { "キー,字下げ,字送り,横比率,縦比率", "Y4111,0,500,90,100", "Y4112,0,0,80,100", "Y4113,0,-100,100,100" }, System.Text.Encoding.Unicode);
+            var story = (Story)frame.ParentStory;
+            bool ok = SpicyTagStoryInsert.InsertString(app, doc, null, new tagDataParam(), story, frame, "<p><jinmei span=\"4\">林　一</jinmei></p>", "", log, 1,
+                ref dataErr, ref noPath, ref tex, ref over, ref repair, new CustomJidori(path));
+            Assert.True(ok);
+            Assert.Equal(500d, Attr(story, 1, "Tracking"));
+            Assert.Equal(80d, Attr(story, 2, "HorizontalScale"));
+            Assert.Equal(-100d, Attr(story, 3, "Tracking"));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void CompositionVariantsAndGlyphCodes()
+        {
+            var story = InsertStory("<p><gousei presize=\"40\">株式</gousei><cvar kind=\"aalt\" offset=\"２\">辺</cvar><cvar code=\"20B9F\">x</cvar><cvar kind=\"aalt\" offset=\"z\">y</cvar>"
+                + "<unicode code=\"9AD9\"/><unicode code=\"XYZ\"/><cid code=\"1234\"/></p>");
+            Assert.Equal(40d, Attr(story, 1, "HorizontalScale"));
+            Assert.Equal(50d, Attr(story, 2, "HorizontalScale"));
+            Assert.Equal(new object[] { "aalt", 2 }, ((object[])Attr(story, 3, "OpenTypeFeatures"))[0]);
+            Assert.Equal("株式辺\U00020B9Fy\u9AD9\uFFFC\r", (string)story.Contents);
+            Assert.Contains("<cSpecialGlyph:1234>", (string)Attr(story, 7, "PlacedText"));
+            Assert.Equal(2, dataErr);
+            Assert.Contains("異体字「aalt」は指定できません。", LogText());
+            Assert.Contains("文字コード「XYZ」は挿入できません。", LogText());
+        }
     }
 }

@@ -231,12 +231,16 @@ namespace InDesignStandIn
             }
         }
 
-        /// <summary>Places a file at the range: an anchored graphic that keeps the file's path.</summary>
+        /// <summary>
+        /// Places a file at the range: an anchored graphic that keeps the file's path. A text file
+        /// (tagged text) is not imported: the character keeps the file's text as PlacedText.
+        /// </summary>
         public dynamic Place(string FileName, bool ShowingOptions)
         {
             var frame = new Rectangle();
             frame.Place(FileName, ShowingOptions);
             var attrs = new Dictionary<string, object>(Length == 0 ? IpAttrs : Story.Chars[Start].A);
+            if (FileName.EndsWith(".txt")) attrs["PlacedText"] = System.IO.File.ReadAllText(FileName, System.Text.Encoding.GetEncoding("Shift-JIS"));
             Story.Chars.RemoveRange(Start, Length);
             Insert(Start, "\uFFFC", attrs, frame);
             return new object[] { frame };
@@ -325,5 +329,14 @@ namespace InDesignStandIn
         public bool Overflows { get { return false; } }
         public dynamic Contents { get { return story.Contents; } set { story.Contents = value; } }
         public Story Text { get { return story; } }
+    }
+}
+
+namespace InDesignStandIn
+{
+    public partial class Character
+    {
+        /// <summary>Reached late-bound, as on InDesign: the interop Character doesn't declare it.</summary>
+        public short Jidori { get { return Get<short>("Jidori"); } set { Set("Jidori", value); } }
     }
 }

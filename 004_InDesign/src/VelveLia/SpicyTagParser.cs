@@ -19,6 +19,8 @@ namespace VelveLia
         {
             public List<int> KakomiPostSpace;
             public bool UseTex;
+            public string RubyOya = string.Empty;
+            public string RubyKo = string.Empty;
         }
 
         internal static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont,
@@ -163,7 +165,47 @@ namespace VelveLia
                         change("OTFRomanItalics", attr(XmlConst.otfitalic) != "false" && attr(XmlConst.otfitalic) != "0");
                         break;
                     case XmlConst.hyperlink:
+                    case XmlConst.rubyoya:
                         break;
+                    case XmlConst.ruby:
+                        state.RubyOya = string.Empty;
+                        state.RubyKo = string.Empty;
+                        break;
+                    case XmlConst.wari:
+                        change("Warichu", true);
+                        short lines;
+                        if (short.TryParse(attr(XmlConst.warityulines), out lines)) change("WarichuLines", lines);
+                        change("WarichuAlignment", new[] { InDesign.idWarichuAlignment.idAuto, InDesign.idWarichuAlignment.idLeftAlign, InDesign.idWarichuAlignment.idLeftJustified,
+                            InDesign.idWarichuAlignment.idCenterAlign, InDesign.idWarichuAlignment.idCenterJustified, InDesign.idWarichuAlignment.idRightAlign,
+                            InDesign.idWarichuAlignment.idRightJustified, InDesign.idWarichuAlignment.idFullyJustified }[(int)XmlConst.getWariAlign(attr(XmlConst.warijustify))]);
+                        break;
+                    case XmlConst.warireturn:
+                        end().Contents = InDesign.idSpecialCharacters.idForcedLineBreak;
+                        return true;
+                    case XmlConst.jidori:
+                        short span;
+                        if (short.TryParse(attr(XmlConst.jidorispan), out span)) change("Jidori", span);
+                        break;
+                    case XmlConst.jinmeijidori:
+                        string jinmeiError = InsertJinmei(text, end, element.Value, attr, cujidori);
+                        if (jinmeiError != null)
+                        {
+                            Log(logWri, RecCont, nPageCount, jinmeiError);
+                            dataErr += 1;
+                        }
+                        return true;
+                    case XmlConst.mojigousei:
+                    case XmlConst.charVariation:
+                    case XmlConst.charVariationlong:
+                        break;
+                    case XmlConst.cidchar:
+                    case XmlConst.unicode:
+                        if (!Util.SetGaiji(end(), attr(XmlConst.gaijicode), tag == XmlConst.cidchar))
+                        {
+                            Log(logWri, RecCont, nPageCount, "文字コード「" + attr(XmlConst.gaijicode) + "」は挿入できません。");
+                            dataErr += 1;
+                        }
+                        return true;
                     default:
                         Log(logWri, RecCont, nPageCount, "タグ「" + tag + "」は処理できません。文字列のみ挿入します。");
                         dataErr += 1;
@@ -180,6 +222,12 @@ namespace VelveLia
                 int first = (int)text.Characters.Count + 1;
                 foreach (XNode child in element.Nodes())
                 {
+                    XElement inner = child as XElement;
+                    if (tag == XmlConst.ruby && inner != null && (inner.Name.LocalName == XmlConst.rubyyomi || inner.Name.LocalName == XmlConst.rubyalter))
+                    {
+                        if (inner.Name.LocalName == XmlConst.rubyyomi) state.RubyKo += inner.Value;
+                        continue;
+                    }
                     if (!ParseNode(app, myDoc, myAssets, RecCont, container, child, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state))
                     {
                         return false;
@@ -192,7 +240,7 @@ namespace VelveLia
                     Put(ip, s.Key, s.Value);
                 }
                 int last = (int)text.Characters.Count;
-                string error = last < first ? null : After(tag, myDoc, (InDesign.Text)text.Texts.ItemByRange(text.Characters[first], text.Characters[last])[1], attr);
+                string error = last < first ? null : After(tag, myDoc, (InDesign.Text)text.Texts.ItemByRange(text.Characters[first], text.Characters[last])[1], attr, state);
                 if (error != null)
                 {
                     Log(logWri, RecCont, nPageCount, error);
@@ -212,14 +260,146 @@ namespace VelveLia
         /// What an element does to the text it holds once that text is in: the hyperlink of a
         /// hyper tag. Returns the message to log when it can't be done.
         /// </summary>
-        static string After(string tag, InDesign.Document myDoc, InDesign.Text text, Func<string, string> attr)
+        static string After(string tag, InDesign.Document myDoc, InDesign.Text text, Func<string, string> attr, State state)
         {
             switch (tag)
             {
                 case XmlConst.hyperlink:
                     return Hyperlink(myDoc, text, attr);
+                case XmlConst.ruby:
+                    state.RubyOya = Convert.ToString(((dynamic)text).Contents);
+                    return Ruby(text, state.RubyOya, state.RubyKo, attr);
+                case XmlConst.mojigousei:
+                    double pre, post;
+                    if (!double.TryParse(attr(XmlConst.gousisizepre), out pre)) pre = 50;
+                    if (!double.TryParse(attr(XmlConst.gousisizepost), out post)) post = 50;
+                    for (int i = 1; i <= text.Characters.Count; i++)
+                    {
+                        ((InDesign.Character)text.Characters[i]).HorizontalScale = i == 1 ? pre : post;
+                    }
+                    return null;
+                case XmlConst.charVariation:
+                case XmlConst.charVariationlong:
+                    var moji = new Jinmei.Moji
+                    {
+                        Itaisort = attr(XmlConst.itaijikindt) != string.Empty ? attr(XmlConst.itaijikindt) : attr(XmlConst.itaijcode),
+                        ItaiOffset = attr(XmlConst.itaijioffset) != string.Empty ? attr(XmlConst.itaijioffset) : attr(XmlConst.itaijcode),
+                    };
+                    for (int i = text.Characters.Count; i >= 1; i--)
+                    {
+                        if (!Util.SetOTFFeature(moji, text.Characters[i])) return "異体字「" + moji.Itaisort + "」は指定できません。";
+                    }
+                    return null;
             }
             return null;
+        }
+
+        // Util.SetGroupRuby/SetJinmeiRuby's alignment numbers, in the order of XmlConst.RubyAlign.
+        static readonly int[] RubyMethod = { 5, 1, 6, 3, 4, 2, 0 };
+
+        /// <summary>
+        /// Group ruby over the base text; mono ruby gives each character its part of the reading
+        /// (parts split by "/" or spaces, or one character each), else the reading goes over the
+        /// whole base as a group. The other attributes apply to the whole base.
+        /// </summary>
+        static string Ruby(InDesign.Text text, string oya, string ko, Func<string, string> attr)
+        {
+            if (ko == string.Empty) return "ルビ「" + oya + "」にルビ文字列がありません。";
+            int position = XmlConst.getRubyPosition(attr(XmlConst.rubyposition)) == XmlConst.RubyPossition.下 ? 1 : 0;
+            int method = RubyMethod[(int)XmlConst.getRubyAlign(attr(XmlConst.rubyalignment))];
+            string[] parts = ko.Split(new[] { '/', ' ', '\u3000' }, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 1 && ko.Length == text.Characters.Count) parts = ko.Select(c => c.ToString()).ToArray();
+            if (attr(XmlConst.rubykind) == XmlConst.RubyKind.モノルビ.ToString() && parts.Length == text.Characters.Count)
+            {
+                for (int i = 1; i <= parts.Length; i++)
+                {
+                    Util.SetJinmeiRuby(new Jinmei.Moji { Ruby = parts[i - 1] }, text.Characters[i], position, method);
+                }
+            }
+            else
+            {
+                Util.SetGroupRuby(text, ko.Replace("/", ""), position, method);
+            }
+            double value;
+            if (double.TryParse(attr(XmlConst.rubytint), out value)) text.RubyTint = value;
+            if (double.TryParse(attr(XmlConst.rubyoffsetx), out value)) text.RubyXOffset = value;
+            if (double.TryParse(attr(XmlConst.rubyoffsety), out value)) text.RubyYOffset = value;
+            if (double.TryParse(attr(XmlConst.rubysize), out value)) text.RubyFontSize = value;
+            if (attr(XmlConst.rubycolor) != string.Empty) text.RubyFill = attr(XmlConst.rubycolor);
+            if (attr(XmlConst.rubyfont) != string.Empty) text.RubyFont = attr(XmlConst.rubyfont) + (attr(XmlConst.rubystyle) == string.Empty ? "" : "\t" + attr(XmlConst.rubystyle));
+            XmlConst.RubySpacing spacing;
+            if (Enum.TryParse(attr(XmlConst.rubyspace), out spacing)) text.RubyParentSpacing = (InDesign.idRubyParentSpacing)Enum.GetValues(typeof(InDesign.idRubyParentSpacing)).GetValue((int)spacing);
+            XmlConst.RubyOverHang overhang;
+            if (Enum.TryParse(attr(XmlConst.rubyoverhang), out overhang))
+            {
+                text.RubyOverhang = overhang != XmlConst.RubyOverHang.なし;
+                text.RubyParentOverhangAmount = (InDesign.idRubyOverhang)Enum.GetValues(typeof(InDesign.idRubyOverhang)).GetValue((int)overhang);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A person's name "姓　名" (readings in parentheses, variants in angle brackets) laid out
+        /// on span characters: by the custom spacing table where it has the name's key
+        /// (縦横 + span + family and given name lengths + character number), else by jidori
+        /// (字空き) or by tracking (字送り). Returns the message to log when it can't be done.
+        /// </summary>
+        static string InsertJinmei(dynamic container, Func<InDesign.InsertionPoint> end, string value, Func<string, string> attr, CustomJidori cujidori)
+        {
+            var jinmei = new Jinmei(Util.CorrectJinmeiParen(value));
+            if (jinmei.TooManySep || jinmei.JinmeiList.Count == 0)
+            {
+                end().Contents = value;
+                return "人名「" + value + "」は姓と名に分けられません。";
+            }
+            int first = (int)container.Characters.Count + 1;
+            var mojis = new List<Jinmei.Moji>(jinmei.SeiList);
+            if (jinmei.SeiList.Count > 0 && jinmei.MeiList.Count > 0) mojis.Add(new Jinmei.Moji { BaseChar = "\u3000", Ruby = string.Empty, Itaisort = string.Empty });
+            mojis.AddRange(jinmei.MeiList);
+            foreach (var moji in mojis)
+            {
+                end().Contents = moji.BaseChar;
+            }
+            int position = XmlConst.getJinmeiYomiPostion(attr(XmlConst.jinmeiposition)) == XmlConst.RubyPossition.下 ? 1 : 0;
+            int method = RubyMethod[(int)XmlConst.getJinmeiYomiAlign(attr(XmlConst.jinmeisoroe))];
+            string error = null;
+            for (int i = mojis.Count - 1; i >= 0; i--)
+            {
+                InDesign.Character c = container.Characters[first + i];
+                if (mojis[i].Ruby != string.Empty) Util.SetJinmeiRuby(mojis[i], c, position, method);
+                if (mojis[i].Itaisort == string.Empty) continue;
+                if (!Util.SetOTFFeature(mojis[i], c)) error = "人名「" + value + "」の異体字「" + mojis[i].Itaisort + "」は指定できません。";
+                else if (attr(XmlConst.jinmeigaijifont) != string.Empty) ((InDesign.Character)container.Characters[first + i]).AppliedFont = attr(XmlConst.jinmeigaijifont);
+            }
+            var groups = new[] { Tuple.Create(jinmei.SeiGroupRuby, 0, jinmei.SeiList.Count), Tuple.Create(jinmei.MeiGroupRuby, mojis.Count - jinmei.MeiList.Count, jinmei.MeiList.Count) };
+            foreach (var g in groups.Where(g => g.Item1 != string.Empty && g.Item3 > 0))
+            {
+                Util.SetGroupRuby((InDesign.Text)container.Texts.ItemByRange(container.Characters[first + g.Item2], container.Characters[first + g.Item2 + g.Item3 - 1])[1], g.Item1, position, method);
+            }
+            short span;
+            if (!short.TryParse(attr(XmlConst.jinmeispan), out span) || span <= mojis.Count) return error;
+            bool vertical = ((InDesign.Story)((dynamic)end()).ParentStory).StoryPreferences.StoryOrientation == InDesign.idStoryHorizontalOrVertical.idVertical;
+            string key = (vertical ? "T" : "Y") + span + jinmei.SeiLength + jinmei.MeiLength;
+            for (int i = 0; i < mojis.Count; i++)
+            {
+                InDesign.Character c = container.Characters[first + i];
+                JidoriChar custom;
+                if (cujidori != null && cujidori.Table.TryGetValue(key + (i + 1), out custom))
+                {
+                    c.Tracking = custom.Jiokuri;
+                    c.HorizontalScale = custom.Hscale;
+                    c.VerticalScale = custom.Vscale;
+                }
+                else if (XmlConst.getJinmeiSpacingMethod(attr(XmlConst.jinmeiaki)) == XmlConst.JInmeiSpacingMethod.字送り)
+                {
+                    if (i < mojis.Count - 1) c.Tracking = (span - mojis.Count) * 1000.0 / (mojis.Count - 1);
+                }
+                else
+                {
+                    ((dynamic)c).Jidori = span;
+                }
+            }
+            return error;
         }
 
         /// <summary>
