@@ -56,7 +56,7 @@ namespace SpicyTests
             Assert.Equal(InDesign.idPosition.idSuperscript, Attr(story, 7, "Position"));
             Assert.Equal(14d, Attr(story, 8, "PointSize"));
             Assert.Equal("Osaka", Attr(story, 8, "AppliedFont"));
-            Assert.Null(Attr(story, 9, "PointSize"));
+            Assert.NotEqual(14d, Attr(story, 9, "PointSize"));
             Assert.Equal(0, dataErr);
         }
 
@@ -275,6 +275,100 @@ namespace SpicyTests
             Assert.Equal(2, dataErr);
             Assert.Contains("異体字「aalt」は指定できません。", LogText());
             Assert.Contains("文字コード「XYZ」は挿入できません。", LogText());
+        }
+
+        [Fact]
+        public void ImagesArePlacedAndMissingOnesCounted()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "spicy-img");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "a.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+            var story = (Story)frame.ParentStory;
+            Assert.True(SpicyTagStoryInsert.InsertString(app, doc, null, new tagDataParam { image = folder }, story, frame, "<p>図<img>a.png</img><img>b.png</img></p>", "", log, 1,
+                ref dataErr, ref noPath, ref tex, ref over, ref repair, new CustomJidori(null)));
+            Assert.Equal("図\uFFFC\r", (string)story.Contents);
+            var placed = (Rectangle)Attr(story, 2, "Anchored");
+            Assert.Equal(Path.Combine(folder, "a.png"), ((dynamic)placed.Graphics[1]).ItemLink.FilePath);
+            Assert.Equal(1, noPath);
+            Assert.Contains("b.png」が見つかりません。", LogText());
+        }
+
+        [Fact]
+        public void AnchoredFrameHoldsItsTextAndTheBlockLeadingClearsIt()
+        {
+            var story = InsertStory("<ancblock><p>前<anchor width=\"35\" height=\"100\" style=\"無い\">枠の<b>中</b></anchor>後</p></ancblock>\r\n<p>次</p>");
+            var anchored = (TextFrame)Attr(story, 2, "Anchored");
+            Assert.Equal("枠の中", (string)anchored.Contents);
+            Assert.Equal("Bold", ((Story)anchored.ParentStory).Attribute(3, "FontStyle"));
+            Assert.Equal(new object[] { 0d, 0d, 100d, 35d }, (object[])anchored.GeometricBounds);
+            // The block's last character gets a leading that takes the next line below the frame.
+            Assert.IsType<double>(Attr(story, 4, "Leading"));
+            Assert.True((double)Attr(story, 4, "Leading") > 21);
+            Assert.Equal(InDesign.idLeading.idAuto, Attr(story, 6, "Leading") ?? InDesign.idLeading.idAuto);
+            Assert.Contains("オブジェクトスタイル「無い」が見つかりません。", LogText());
+        }
+
+        [Fact]
+        public void EnclosedCharactersAndTheirSpaceThatGoesAtALineEnd()
+        {
+            var story = InsertStory("<p><kakomikei inset=\"1\" outerspace=\"0.5\">1</kakomikei>中<kakomikei outerspace=\"0.5\">2</kakomikei><sr/>次</p>");
+            Assert.Equal("\uFFFC\u3000中\uFFFC\n次\r", (string)story.Contents);
+            var enclosure = (TextFrame)Attr(story, 1, "Anchored");
+            Assert.Equal("1", (string)enclosure.Contents);
+            Assert.Equal(0.5, Convert.ToDouble(enclosure.StrokeWeight));
+            Assert.Equal(50d, Attr(story, 2, "HorizontalScale"));
+        }
+
+        [Fact]
+        public void KnockedOutTextBecomesAnOutlineWithItsColoursAndShadow()
+        {
+            var story = InsertStory("<p>前<aminuki fcolor=\"紙色\" ftint=\"90\" bcolor=\"黒\" btint=\"80\" drpdistance=\"1mm\" drpopacity=\"75\" drpswatch=\"青\">白</aminuki>"
+                + "<aminuki fcolor=\"紙色\" bcolor=\"黒\" outline=\"true\" lcolor=\"赤\" lwidth=\"0.3\">線</aminuki></p>");
+            Assert.Equal("前\uFFFC\uFFFC\r", (string)story.Contents);
+            var outline = (Polygon)Attr(story, 2, "Anchored");
+            Assert.Equal("白", outline.OutlinedText);
+            Assert.Equal("紙色", outline.FillColor);
+            Assert.Equal(90d, outline.FillTint);
+            Assert.Equal("黒", outline.StrokeColor);
+            Assert.Equal(80d, outline.StrokeTint);
+            var shadow = (DropShadowSetting)outline.TransparencySettings.DropShadowSettings;
+            Assert.Equal(InDesign.idShadowMode.idDrop, shadow.Mode);
+            Assert.Equal("1mm", shadow.Distance);
+            Assert.Equal(75d, shadow.Opacity);
+            Assert.Equal("青", shadow.EffectColor);
+            var lined = (Polygon)Attr(story, 3, "Anchored");
+            Assert.Equal("赤", lined.StrokeColor);
+            Assert.Equal(0.3, lined.StrokeWeight);
+            Assert.Equal(default(InDesign.idShadowMode), lined.TransparencySettings.DropShadowSettings.Mode);
+        }
+
+        [Fact]
+        public void TexFormulaBecomesAnInlineEpsAndABrokenOneIsLogged()
+        {
+            // The TeX chain of the user settings, pointed at this machine's platex, dvips and gs.
+            var settings = VelveLia.Properties.Settings.Default;
+            settings.TexProgFolder = "/usr/bin";
+            settings.TexProgList = "platex,dvips,gs";
+            settings.TexParamList = "-interaction=nonstopmode %1.tex,-q -D 1200 %1.dvi -o %1.ps,-dSAFER -q -dBATCH -dNOPAUSE -sDEVICE=eps2write -dEPSCrop -sOutputFile=%1.eps %1.ps";
+            settings.TexOKFileList = "%1.dvi,%1.ps,%1.eps";
+            settings.TexPreamble = "\\documentclass{jarticle}\r\n\\pagestyle{empty}\r\n\\begin{document}";
+            settings.TexPostScript = "\\end{document}";
+            settings.TexWorkFolder = Path.Combine(Path.GetTempPath(), "spicy-tex");
+            var story = InsertStory("<p>式<tex vscale=\"80\">$x^2$</tex>と<tex>$\\frac{a}{$</tex></p>");
+            Assert.Equal("式\uFFFCと\r", (string)story.Contents);
+            var rect = (Rectangle)Attr(story, 2, "Anchored");
+            string eps = ((dynamic)rect.Graphics[1]).ItemLink.FilePath;
+            Assert.Equal(Path.Combine(settings.TexWorkFolder, "tex1.eps"), eps);
+            var box = new TexAnchoredRectanges(rect, eps);
+            Assert.True(box.Success);
+            var bounds = ((object[])rect.GeometricBounds).Select(Convert.ToDouble).ToArray();
+            Assert.Equal(box.Height, bounds[2] - bounds[0]);
+            Assert.True(bounds[3] > bounds[1]);
+            Assert.Equal("tex1", rect.ExtractLabel("tkeyx"));
+            Assert.Equal(80d, rect.VerticalScale);
+            Assert.Equal(2, tex);
+            Assert.Equal(1, dataErr);
+            Assert.Contains("をplatexで処理できませんでした。", LogText());
         }
     }
 }

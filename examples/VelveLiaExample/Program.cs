@@ -97,6 +97,14 @@ static class Program
 
     static string Show(object value)
     {
+        // Anchored objects: a placed file with its bounds, a frame's text, an outline's text and fill.
+        var rect = value as Rectangle;
+        if (rect != null && rect.Graphics.Count > 0)
+            return "{" + Path.GetFileName(((dynamic)rect.Graphics[1]).ItemLink.FilePath) + " " + string.Join(",", (object[])rect.GeometricBounds) + " " + rect.ExtractLabel("tkeyx") + "}";
+        var frame = value as TextFrame;
+        if (frame != null) return "{frame [" + frame.Contents + "] " + string.Join(",", (object[])frame.GeometricBounds) + "}";
+        var outline = value as Polygon;
+        if (outline != null) return "{outline [" + outline.OutlinedText + "] " + outline.FillColor + " " + outline.StrokeColor + "}";
         var item = value as Item;
         return item != null ? item.Name : Convert.ToString(value);
     }

@@ -165,7 +165,6 @@ namespace InDesignStandIn
         public InDesign.idWarichuAlignment WarichuAlignment { get { return Get<InDesign.idWarichuAlignment>("WarichuAlignment"); } set { Set("WarichuAlignment", value); } }
         public bool OTFRomanItalics { get { return Get<bool>("OTFRomanItalics"); } set { Set("OTFRomanItalics", value); } }
         public InDesign.GraphicLines GraphicLines { get { throw NotSupported(); } }
-        public InDesign.TextFrames TextFrames { get { throw NotSupported(); } }
     }
 
     public partial class Characters : Coll, InDesign.Characters
@@ -267,7 +266,6 @@ namespace InDesignStandIn
         public InDesign.idRubyOverhang RubyParentOverhangAmount { get { return Get<InDesign.idRubyOverhang>("RubyParentOverhangAmount"); } set { Set("RubyParentOverhangAmount", value); } }
         public bool RubyFlag { get { return Get<bool>("RubyFlag"); } set { Set("RubyFlag", value); } }
         public string RubyString { get { return Get<string>("RubyString"); } set { Set("RubyString", value); } }
-        public InDesign.Objects CreateOutlines(bool DeleteOriginal) { throw NotSupported(); }
     }
 
     public partial class Cells : Coll, InDesign.Cells
@@ -325,7 +323,6 @@ namespace InDesignStandIn
 
     public partial class Rectangle : PageItem, InDesign.Rectangle
     {
-        public InDesign.TransparencySetting TransparencySettings { get { throw NotSupported(); } }
         public InDesign.idContentType ContentType { get { return Get<InDesign.idContentType>("ContentType"); } set { Set("ContentType", value); } }
         public double RotationAngle { get { return Get<double>("RotationAngle"); } set { Set("RotationAngle", value); } }
         public double HorizontalScale { get { return Get<double>("HorizontalScale"); } set { Set("HorizontalScale", value); } }
@@ -333,7 +330,6 @@ namespace InDesignStandIn
         public InDesign.ObjectStyle AppliedObjectStyle { get { return Get<InDesign.ObjectStyle>("AppliedObjectStyle"); } set { Set("AppliedObjectStyle", value); } }
         public InDesign.TextPaths TextPaths { get { throw NotSupported(); } }
         public void BringForward() { throw NotSupported(); }
-        public void Fit(InDesign.idFitOptions Given) { throw NotSupported(); }
         public void FlipItem(InDesign.idFlip Given, object Around) { throw NotSupported(); }
         public void ApplyObjectStyle(InDesign.ObjectStyle Using, bool ClearingOverrides, bool ClearingOverridesThroughRootObjectStyle) { throw NotSupported(); }
     }
@@ -344,7 +340,6 @@ namespace InDesignStandIn
 
     public partial class Oval : PageItem, InDesign.Oval
     {
-        public InDesign.TransparencySetting TransparencySettings { get { throw NotSupported(); } }
         public InDesign.idContentType ContentType { get { return Get<InDesign.idContentType>("ContentType"); } set { Set("ContentType", value); } }
         public double RotationAngle { get { return Get<double>("RotationAngle"); } set { Set("RotationAngle", value); } }
         public InDesign.ObjectStyle AppliedObjectStyle { get { return Get<InDesign.ObjectStyle>("AppliedObjectStyle"); } set { Set("AppliedObjectStyle", value); } }

@@ -104,6 +104,7 @@ namespace InDesignStandIn
         {
             var frame = Keep(new TextFrame());
             frame.Parent = this;
+            if (Anchor != null) Anchor.Insert(Anchor.Start, "\uFFFC", new Dictionary<string, object>(), frame);
             return frame;
         }
     }
@@ -235,7 +236,7 @@ namespace InDesignStandIn
     }
 
     /// <summary>What the frames, ovals, polygons and lines share.</summary>
-    public abstract class PageItem : Item
+    public abstract partial class PageItem : Item
     {
         readonly Dictionary<string, string> labels = new Dictionary<string, string>();
         readonly Graphics graphics = new Graphics();

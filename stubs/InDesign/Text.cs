@@ -73,7 +73,7 @@ namespace InDesignStandIn
     }
 
     /// <summary>Characters, paragraphs, lines, texts and insertion points: a range of a story.</summary>
-    public abstract class Range : Item
+    public abstract partial class Range : Item
     {
         internal Story Story;
         internal int Start, Length;
@@ -99,7 +99,8 @@ namespace InDesignStandIn
         static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
         {
             { "LeftIndent", 0.0 }, { "RightIndent", 0.0 }, { "FirstLineIndent", 0.0 }, { "SpaceBefore", 0.0 }, { "SpaceAfter", 0.0 },
-            { "HorizontalScale", 100.0 }, { "VerticalScale", 100.0 },
+            { "HorizontalScale", 100.0 }, { "VerticalScale", 100.0 }, { "PointSize", 12.0 },
+            { "Leading", InDesign.idLeading.idAuto }, { "AutoLeading", 175.0 },
         };
 
         internal object Value(string name)

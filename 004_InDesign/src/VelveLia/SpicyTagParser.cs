@@ -21,6 +21,8 @@ namespace VelveLia
             public bool UseTex;
             public string RubyOya = string.Empty;
             public string RubyKo = string.Empty;
+            public double AnchorFrameDepth;
+            public bool Tyousei;
         }
 
         internal static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont,
@@ -198,6 +200,81 @@ namespace VelveLia
                     case XmlConst.charVariation:
                     case XmlConst.charVariationlong:
                         break;
+                    case XmlConst.img:
+                        string image = element.Value.Trim();
+                        if (image != string.Empty && !Path.IsPathRooted(image) && !string.IsNullOrEmpty(RecCont.image)) image = Path.Combine(RecCont.image, image);
+                        if (!File.Exists(image))
+                        {
+                            Log(logWri, RecCont, nPageCount, "画像「" + image + "」が見つかりません。");
+                            noPath += 1;
+                            return true;
+                        }
+                        end().Place(image, false);
+                        return true;
+                    case XmlConst.anchoobject:
+                    case XmlConst.kakomikei:
+                        InDesign.TextFrame frame = end().TextFrames.Add();
+                        double width, height;
+                        if (!double.TryParse(attr(XmlConst.anchorframewidth), out width)) width = 30;
+                        if (!double.TryParse(attr(XmlConst.anchorframeheight), out height)) height = 10;
+                        frame.GeometricBounds = new double[] { 0, 0, height, width };
+                        if (tag == XmlConst.anchoobject && attr(XmlConst.anchorobjestyle) != string.Empty)
+                        {
+                            InDesign.ObjectStyle frameStyle = Util.GetObjectStyle(myDoc, attr(XmlConst.anchorobjestyle));
+                            if (frameStyle != null) frame.AppliedObjectStyle = frameStyle;
+                            else
+                            {
+                                Log(logWri, RecCont, nPageCount, "オブジェクトスタイル「" + attr(XmlConst.anchorobjestyle) + "」が見つかりません。");
+                                dataErr += 1;
+                            }
+                        }
+                        foreach (XNode child in element.Nodes())
+                        {
+                            if (!ParseNode(app, myDoc, myAssets, RecCont, frame.ParentStory, child, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state)) return false;
+                        }
+                        if (tag == XmlConst.kakomikei)
+                        {
+                            // The enclosure: a ruled frame fitted round the text at its inset, then
+                            // the space after it (outerspace, in em), which DeleteKakomiSpace removes
+                            // again at a line end.
+                            double inset, outer;
+                            if (double.TryParse(attr(XmlConst.kakomiinset), out inset)) frame.TextFramePreferences.InsetSpacing = new object[] { inset, inset, inset, inset };
+                            frame.StrokeWeight = 0.5;
+                            frame.Fit(InDesign.idFitOptions.idFrameToContent);
+                            if (double.TryParse(attr(XmlConst.kakomiouterspace), out outer) && outer > 0)
+                            {
+                                end().Contents = "\u3000";
+                                int at = (int)text.Characters.Count;
+                                ((InDesign.Character)text.Characters[at]).HorizontalScale = outer * 100;
+                                state.KakomiPostSpace.Add(at);
+                            }
+                            return true;
+                        }
+                        if (Yes(attr(XmlConst.anchorframetextexpand))) frame.Fit(InDesign.idFitOptions.idFrameToContent);
+                        for (int step = 1; Yes(attr(XmlConst.anchorframetextshrink)) && frame.Overflows && step <= 9; step++)
+                        {
+                            foreach (InDesign.Character c in frame.ParentStory.Characters) c.HorizontalScale = 100 - step * 10;
+                        }
+                        if (frame.Overflows && !Yes(attr(XmlConst.anchortextframeoverset)))
+                        {
+                            Log(logWri, RecCont, nPageCount, "アンカー付きフレームのテキストがあふれています。");
+                            dataErr += 1;
+                        }
+                        // An ancblock raises the leading after it so the text clears this frame.
+                        state.AnchorFrameDepth = Math.Max(state.AnchorFrameDepth, Convert.ToDouble(((dynamic)frame.GeometricBounds)[2]));
+                        state.Tyousei = true;
+                        return true;
+                    case XmlConst.aminuki:
+                        break;
+                    case XmlConst.tex:
+                        string texError = Tex(end(), element, attr, ref nTexImageVariablecount, ref noPath);
+                        if (texError != null)
+                        {
+                            Log(logWri, RecCont, nPageCount, texError);
+                            dataErr += 1;
+                        }
+                        else state.UseTex = true;
+                        return true;
                     case XmlConst.cidchar:
                     case XmlConst.unicode:
                         if (!Util.SetGaiji(end(), attr(XmlConst.gaijicode), tag == XmlConst.cidchar))
@@ -269,6 +346,30 @@ namespace VelveLia
                 case XmlConst.ruby:
                     state.RubyOya = Convert.ToString(((dynamic)text).Contents);
                     return Ruby(text, state.RubyOya, state.RubyKo, attr);
+                case XmlConst.aminuki:
+                    foreach (dynamic outline in text.CreateOutlines(true))
+                    {
+                        double number;
+                        if (attr(XmlConst.aminukifillcolor) != string.Empty) outline.FillColor = attr(XmlConst.aminukifillcolor);
+                        if (double.TryParse(attr(XmlConst.aminukifilltint), out number)) outline.FillTint = number;
+                        // The letters are knocked out of the screen: edged in the background's
+                        // colour, or in the outline's where one is asked for.
+                        bool line = Yes(attr(XmlConst.aminukioutline));
+                        string stroke = line ? attr(XmlConst.outlinecolor) : attr(XmlConst.aminukibackcolor);
+                        if (stroke != string.Empty) outline.StrokeColor = stroke;
+                        if (double.TryParse(attr(line ? XmlConst.outlinetint : XmlConst.aminukibacktint), out number)) outline.StrokeTint = number;
+                        if (line && double.TryParse(attr(XmlConst.outlinewidth), out number)) outline.StrokeWeight = number;
+                        if (attr(XmlConst.outlinedropdistance) == string.Empty) continue;
+                        dynamic shadow = outline.TransparencySettings.DropShadowSettings;
+                        shadow.Mode = InDesign.idShadowMode.idDrop;
+                        shadow.Distance = attr(XmlConst.outlinedropdistance);
+                        if (double.TryParse(attr(XmlConst.outlinedropnoize), out number)) shadow.Noise = number;
+                        if (double.TryParse(attr(XmlConst.outlinedropspread), out number)) shadow.Spread = number;
+                        if (double.TryParse(attr(XmlConst.outlinedropopacity), out number)) shadow.Opacity = number;
+                        if (double.TryParse(attr(XmlConst.outlinedropangle), out number)) shadow.Angle = number;
+                        if (attr(XmlConst.outlinedroswatch) != string.Empty) shadow.EffectColor = attr(XmlConst.outlinedroswatch);
+                    }
+                    return null;
                 case XmlConst.mojigousei:
                     double pre, post;
                     if (!double.TryParse(attr(XmlConst.gousisizepre), out pre)) pre = 50;
@@ -456,6 +557,65 @@ namespace VelveLia
             return null;
         }
 
+        static bool Yes(string value)
+        {
+            return value.IndexOf('t') >= 0 || value.IndexOf('T') >= 0 || value == "あり";
+        }
+
+        /// <summary>
+        /// A TeX formula made into an image by the programs of the user settings (TexProgList with
+        /// TexParamList, %1 the file name, run in TexWorkFolder; each must leave its TexOKFileList
+        /// file), placed inline in a rectangle labelled tkeyx. Returns the message to log on failure.
+        /// </summary>
+        static string Tex(InDesign.InsertionPoint ip, XElement element, Func<string, string> attr, ref int nTexImageVariablecount, ref int noPath)
+        {
+            var settings = Properties.Settings.Default;
+            XmlConst.TexEncoding code = XmlConst.GetTexEnoding(attr(XmlConst.texencode));
+            System.Text.Encoding encoding = code == XmlConst.TexEncoding.UTF8 ? new System.Text.UTF8Encoding(false)
+                : code == XmlConst.TexEncoding.UTF16 ? System.Text.Encoding.Unicode : System.Text.Encoding.GetEncoding("Shift_JIS");
+            string formula = element.Value;
+            if (attr(XmlConst.texfrom) != string.Empty)
+            {
+                if (!File.Exists(attr(XmlConst.texfrom)))
+                {
+                    noPath += 1;
+                    return "TeXファイル「" + attr(XmlConst.texfrom) + "」が見つかりません。";
+                }
+                formula = File.ReadAllText(attr(XmlConst.texfrom), encoding);
+            }
+            if (!Yes(attr(XmlConst.texincludepreamble)))
+            {
+                formula = (attr(XmlConst.texpreamble) != string.Empty ? attr(XmlConst.texpreamble) : settings.TexPreamble) + "\r\n" + formula + "\r\n"
+                    + (attr(XmlConst.texpostscript) != string.Empty ? attr(XmlConst.texpostscript) : settings.TexPostScript);
+            }
+            nTexImageVariablecount += 1;
+            string name = "tex" + nTexImageVariablecount;
+            string extension = attr(XmlConst.texstartext) != string.Empty ? attr(XmlConst.texstartext).TrimStart('.') : "tex";
+            Directory.CreateDirectory(settings.TexWorkFolder);
+            File.WriteAllText(Path.Combine(settings.TexWorkFolder, name + "." + extension), formula, encoding);
+            string[] progs = settings.TexProgList.Split(',');
+            string[] parameters = settings.TexParamList.Split(',');
+            string[] results = settings.TexOKFileList.Split(',').Select(f => Path.Combine(settings.TexWorkFolder, f.Replace("%1", name))).ToArray();
+            for (int i = 0; i < progs.Length; i++)
+            {
+                if (i < results.Length) File.Delete(results[i]);
+                Util.ExecuteProgs(settings.TexWorkFolder, Path.Combine(settings.TexProgFolder, progs[i]), i < parameters.Length ? parameters[i].Replace("%1", name) : name);
+                if (i < results.Length && !File.Exists(results[i])) return "TeXの数式「" + element.Value + "」を" + progs[i] + "で処理できませんでした。";
+            }
+            string image = results.LastOrDefault(f => attr(XmlConst.teximagetype) != string.Empty && f.EndsWith("." + attr(XmlConst.teximagetype))) ?? results.Last();
+            InDesign.Rectangle rect = ip.Rectangles.Add();
+            rect.AnchoredObjectSettings.AnchoredPosition = InDesign.idAnchorPosition.idInlinePosition;
+            rect.Place(image, false);
+            rect.Fit(InDesign.idFitOptions.idFrameToContent);
+            rect.InsertLabel("tkeyx", name);
+            double value;
+            if (double.TryParse(attr(XmlConst.texhscale), out value)) rect.HorizontalScale = value;
+            if (double.TryParse(attr(XmlConst.texvscale), out value)) rect.VerticalScale = value;
+            if (double.TryParse(attr(XmlConst.texyoffset), out value)) rect.AnchoredObjectSettings.AnchorYoffset = value;
+            if (Yes(attr(XmlConst.teximgfit))) rect.Fit(InDesign.idFitOptions.idContentToFrame);
+            return null;
+        }
+
         static object Get(InDesign.InsertionPoint ip, string name)
         {
             return typeof(InDesign.InsertionPoint).GetProperty(name).GetValue(ip);
@@ -590,9 +750,11 @@ namespace VelveLia
         private static bool ParseNode(InDesign.Application app, InDesign.Document myDoc, InDesign.Assets myAssets, tagDataParam RecCont, InDesign.Story myStory,
             XNode node, StreamWriter logWri, int nPageCount, ref int dataErr, ref int noPath, ref int nTexImageVariablecount, ref int totalOver, ref int noRepair, CustomJidori cujidori)
         {
-            var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex };
+            var state = new SpicyTagParser.State { KakomiPostSpace = kakomiPostSpace, UseTex = usetex, AnchorFrameDepth = anchorframedepth, Tyousei = bTyousei };
             bool result = SpicyTagParser.ParseNode(app, myDoc, myAssets, RecCont, myStory, node, logWri, nPageCount, ref dataErr, ref noPath, ref nTexImageVariablecount, cujidori, state);
             usetex = state.UseTex;
+            anchorframedepth = state.AnchorFrameDepth;
+            bTyousei = state.Tyousei;
             return result;
         }
     }
