@@ -199,8 +199,9 @@ namespace SpicyTests
         public void RubyIsGroupOrPerCharacterAndNeedsItsReading()
         {
             var story = InsertStory("<p><ruby><rb>漢字</rb><rp>(</rp><rt>かんじ</rt><rp>)</rp></ruby><ruby kind=\"モノルビ\" position=\"下\" align=\"肩付き\" size=\"6\" overhang=\"親１文字分\">"
-                + "<rb>東京</rb><rt>とう/きょう</rt></ruby><ruby kind=\"モノルビ\"><rb>大阪</rb><rt>おおさか</rt></ruby><ruby><rb>無</rb></ruby></p>");
-            Assert.Equal("漢字東京大阪無\r", (string)story.Contents);
+                + "<rb>東京</rb><rt>とう/きょう</rt></ruby><ruby kind=\"モノルビ\"><rb>大阪</rb><rt>おおさか</rt></ruby><ruby><rb>無</rb></ruby><ruby><rb>今日</rb><rt>きょ/う</rt></ruby></p>");
+            Assert.Equal("漢字東京大阪無今日\r", (string)story.Contents);
+            Assert.Equal("う", Attr(story, 9, "RubyString"));
             Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 2, "RubyType"));
             Assert.Equal("かんじ", Attr(story, 1, "RubyString"));
             Assert.Equal(InDesign.idRubyAlignments.idRubyCenter, Attr(story, 1, "RubyAlignment"));

@@ -399,9 +399,9 @@ namespace VelveLia
         static readonly int[] RubyMethod = { 5, 1, 6, 3, 4, 2, 0 };
 
         /// <summary>
-        /// Group ruby over the base text; mono ruby gives each character its part of the reading
-        /// (parts split by "/" or spaces, or one character each), else the reading goes over the
-        /// whole base as a group. The other attributes apply to the whole base.
+        /// Group ruby over the base text; mono ruby (kind モノルビ, or no kind and a reading split by
+        /// "/") gives each character its part of the reading (parts split by "/" or spaces, or one
+        /// character each), else the reading goes over the whole base as a group. The other attributes apply to the whole base.
         /// </summary>
         static string Ruby(InDesign.Text text, string oya, string ko, Func<string, string> attr)
         {
@@ -410,7 +410,10 @@ namespace VelveLia
             int method = RubyMethod[(int)XmlConst.getRubyAlign(attr(XmlConst.rubyalignment))];
             string[] parts = ko.Split(new[] { '/', ' ', '\u3000' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 1 && ko.Length == text.Characters.Count) parts = ko.Select(c => c.ToString()).ToArray();
-            if (attr(XmlConst.rubykind) == XmlConst.RubyKind.モノルビ.ToString() && parts.Length == text.Characters.Count)
+            // With no kind, a reading split by "/" is per character (getRubyMode's rule for readings).
+            bool mono = attr(XmlConst.rubykind) == string.Empty ? Util.getRubyMode(new[] { new[] { ko } }, 0, -1, 1) == 1
+                : attr(XmlConst.rubykind) == XmlConst.RubyKind.モノルビ.ToString();
+            if (mono && parts.Length == text.Characters.Count)
             {
                 for (int i = 1; i <= parts.Length; i++)
                 {
