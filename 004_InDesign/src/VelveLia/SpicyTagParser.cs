@@ -236,7 +236,7 @@ namespace VelveLia
                         {
                             // The enclosure: a ruled frame fitted round the text at its inset, then
                             // the space after it (outerspace, in em), which DeleteKakomiSpace removes
-                            // again at a line end.
+                            // again before a line break.
                             double inset, outer;
                             if (double.TryParse(attr(XmlConst.kakomiinset), out inset)) frame.TextFramePreferences.InsetSpacing = new object[] { inset, inset, inset, inset };
                             frame.StrokeWeight = 0.5;
