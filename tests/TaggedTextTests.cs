@@ -74,7 +74,7 @@ namespace SpicyTests
                 + "<chalign align=\"平均字面の下\">a</chalign><bunkin>b</bunkin><otf italic=\"true\">o</otf><shift offset=\"3\">s</shift></p>");
             Assert.Equal(true, Attr(story, 1, "Underline"));
             Assert.Equal(0.5, Attr(story, 1, "UnderlineWeight"));
-            Assert.Equal("赤", Attr(story, 1, "UnderlineColor"));
+            Assert.Equal("Magenta", Attr(story, 1, "UnderlineColor"));
             Assert.Equal(true, Attr(story, 2, "Tatechuyoko"));
             Assert.Equal(1d, Attr(story, 3, "TatechuyokoXOffset"));
             Assert.Equal(InDesign.idKentenCharacter.idKentenWhiteSesameDot, Attr(story, 4, "KentenKind"));
@@ -198,8 +198,8 @@ namespace SpicyTests
         [Fact]
         public void RubyIsGroupOrPerCharacterAndNeedsItsReading()
         {
-            var story = InsertStory("<p><ruby><rb>漢字</rb><rp>(</rp><rt>かんじ</rt><rp>)</rp></ruby><ruby kind=\"モノルビ\" position=\"下\" align=\"肩付き\" size=\"6\" overhang=\"親１文字分\">"
-                + "<rb>東京</rb><rt>とう/きょう</rt></ruby><ruby kind=\"モノルビ\"><rb>大阪</rb><rt>おおさか</rt></ruby><ruby><rb>無</rb></ruby><ruby><rb>今日</rb><rt>きょ/う</rt></ruby></p>");
+            var story = InsertStory("<p><ruby space=\"調整しない\"><rb>漢字</rb><rp>(</rp><rt>かんじ</rt><rp>)</rp></ruby><ruby kind=\"モノルビ\" position=\"下\" align=\"肩付き\" size=\"6\" overhang=\"親１文字分\">"
+                + "<rb>東京</rb><rt>とう/きょう</rt></ruby><ruby kind=\"モノルビ\" space=\"アキ121\" overhang=\"無制限\"><rb>大阪</rb><rt>おおさか</rt></ruby><ruby><rb>無</rb></ruby><ruby><rb>今日</rb><rt>きょ/う</rt></ruby></p>");
             Assert.Equal("漢字東京大阪無今日\r", (string)story.Contents);
             Assert.Equal("う", Attr(story, 9, "RubyString"));
             Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 2, "RubyType"));
@@ -210,6 +210,9 @@ namespace SpicyTests
             Assert.Equal(InDesign.idRubyKentenPosition.idBelowLeft, Attr(story, 3, "RubyPosition"));
             Assert.Equal(InDesign.idRubyAlignments.idRubyLeft, Attr(story, 3, "RubyAlignment"));
             Assert.Equal(InDesign.idRubyOverhang.idRubyOverhangOneChar, Attr(story, 4, "RubyParentOverhangAmount"));
+            Assert.Equal(InDesign.idRubyParentSpacing.idRubyParentNoAdjustment, Attr(story, 1, "RubyParentSpacing"));
+            Assert.Equal(InDesign.idRubyParentSpacing.idRubyParent121Aki, Attr(story, 5, "RubyParentSpacing"));
+            Assert.Equal(InDesign.idRubyOverhang.idRubyOverhangNoLimit, Attr(story, 5, "RubyParentOverhangAmount"));
             Assert.Equal(6d, Attr(story, 3, "RubyFontSize"));
             // A mono reading that doesn't split into one part a character goes over the whole base.
             Assert.Equal(InDesign.idRubyTypes.idGroupRuby, Attr(story, 5, "RubyType"));
@@ -312,8 +315,9 @@ namespace SpicyTests
         [Fact]
         public void EnclosedCharactersAndTheirSpaceThatGoesAtALineEnd()
         {
-            var story = InsertStory("<p><kakomikei inset=\"1\" outerspace=\"0.5\">1</kakomikei>中<kakomikei outerspace=\"0.5\">2</kakomikei><sr/>次</p>");
-            Assert.Equal("\uFFFC\u3000中\uFFFC\n次\r", (string)story.Contents);
+            var story = InsertStory("<p><kakomikei inset=\"1\" outerspace=\"0.5\">1</kakomikei>中<kakomikei outerspace=\"0.5\">2</kakomikei><sr/>次</p>"
+                + "<p>前<kakomikei outerspace=\"1\">囲</kakomikei></p>");
+            Assert.Equal("\uFFFC\u3000中\uFFFC\n次\r前\uFFFC\r", (string)story.Contents);
             var enclosure = (TextFrame)Attr(story, 1, "Anchored");
             Assert.Equal("1", (string)enclosure.Contents);
             Assert.Equal(0.5, Convert.ToDouble(enclosure.StrokeWeight));
@@ -324,21 +328,21 @@ namespace SpicyTests
         public void KnockedOutTextBecomesAnOutlineWithItsColoursAndShadow()
         {
             var story = InsertStory("<p>前<aminuki fcolor=\"紙色\" ftint=\"90\" bcolor=\"黒\" btint=\"80\" drpdistance=\"1mm\" drpopacity=\"75\" drpswatch=\"青\">白</aminuki>"
-                + "<aminuki fcolor=\"紙色\" bcolor=\"黒\" outline=\"true\" lcolor=\"赤\" lwidth=\"0.3\">線</aminuki></p>");
+                + "<aminuki fcolor=\"紙色\" bcolor=\"黒\" outline=\"あり\" lcolor=\"赤\" lwidth=\"0.3\">線</aminuki></p>");
             Assert.Equal("前\uFFFC\uFFFC\r", (string)story.Contents);
             var outline = (Polygon)Attr(story, 2, "Anchored");
             Assert.Equal("白", outline.OutlinedText);
-            Assert.Equal("紙色", outline.FillColor);
+            Assert.Equal("Paper", outline.FillColor);
             Assert.Equal(90d, outline.FillTint);
-            Assert.Equal("黒", outline.StrokeColor);
+            Assert.Equal("Black", outline.StrokeColor);
             Assert.Equal(80d, outline.StrokeTint);
             var shadow = (DropShadowSetting)outline.TransparencySettings.DropShadowSettings;
             Assert.Equal(InDesign.idShadowMode.idDrop, shadow.Mode);
             Assert.Equal("1mm", shadow.Distance);
             Assert.Equal(75d, shadow.Opacity);
-            Assert.Equal("青", shadow.EffectColor);
+            Assert.Equal("Cyan", shadow.EffectColor);
             var lined = (Polygon)Attr(story, 3, "Anchored");
-            Assert.Equal("赤", lined.StrokeColor);
+            Assert.Equal("Magenta", lined.StrokeColor);
             Assert.Equal(0.3, lined.StrokeWeight);
             Assert.Equal(default(InDesign.idShadowMode), lined.TransparencySettings.DropShadowSettings.Mode);
         }

@@ -49,6 +49,7 @@ namespace VelveLia
                 Func<string, string> attr = name => element.Attribute(name) == null ? string.Empty : element.Attribute(name).Value;
                 Action<string, string> number = (attribute, name) => { double v; if (double.TryParse(attr(attribute), out v)) change(name, v); };
                 Action<string, string> text2 = (attribute, name) => { if (attr(attribute) != string.Empty) change(name, attr(attribute)); };
+                Action<string, string> color = (attribute, name) => { if (attr(attribute) != string.Empty) change(name, Util.ChangeColorName(attr(attribute))); };
                 InDesign.InsertionPoint ip = end();
                 string fontStyle = Convert.ToString(Get(ip, "FontStyle"));
 
@@ -72,7 +73,7 @@ namespace VelveLia
                         number(XmlConst.linetint, line + "Tint");
                         number(XmlConst.lineoffset, line + "Offset");
                         text2(XmlConst.linekind, line + "Type");
-                        text2(XmlConst.linecolor, line + "Color");
+                        color(XmlConst.linecolor, line + "Color");
                         break;
                     case XmlConst.sub:
                     case XmlConst.sublong:
@@ -86,7 +87,7 @@ namespace VelveLia
                         text2(XmlConst.fontname, "AppliedFont");
                         text2(XmlConst.fontstyle, "FontStyle");
                         number(XmlConst.fontsize, "PointSize");
-                        text2(XmlConst.fontcolor, "FillColor");
+                        color(XmlConst.fontcolor, "FillColor");
                         number(XmlConst.fonttint, "FillTint");
                         break;
                     case XmlConst.baselineshift:
@@ -156,7 +157,7 @@ namespace VelveLia
                         change("KentenKind", KentenCharacter(kind));
                         change("KentenPosition", attr(XmlConst.kentenposition) == XmlConst.KentenIti.下.ToString() ? InDesign.idRubyKentenPosition.idBelowLeft : InDesign.idRubyKentenPosition.idAboveRight);
                         change("KentenAlignment", attr(XmlConst.kentenalign) == XmlConst.KentenAlign.肩付き.ToString() ? InDesign.idKentenAlignment.idAlignKentenLeft : InDesign.idKentenAlignment.idAlignKentenCenter);
-                        text2(XmlConst.kentencolor, "KentenFillColor");
+                        color(XmlConst.kentencolor, "KentenFillColor");
                         number(XmlConst.kentenoffset, "KentenPlacement");
                         number(XmlConst.kententint, "KentenTint");
                         break;
@@ -350,13 +351,13 @@ namespace VelveLia
                     foreach (dynamic outline in text.CreateOutlines(true))
                     {
                         double number;
-                        if (attr(XmlConst.aminukifillcolor) != string.Empty) outline.FillColor = attr(XmlConst.aminukifillcolor);
+                        if (attr(XmlConst.aminukifillcolor) != string.Empty) outline.FillColor = Util.ChangeColorName(attr(XmlConst.aminukifillcolor));
                         if (double.TryParse(attr(XmlConst.aminukifilltint), out number)) outline.FillTint = number;
                         // The letters are knocked out of the screen: edged in the background's
                         // colour, or in the outline's where one is asked for.
                         bool line = Yes(attr(XmlConst.aminukioutline));
                         string stroke = line ? attr(XmlConst.outlinecolor) : attr(XmlConst.aminukibackcolor);
-                        if (stroke != string.Empty) outline.StrokeColor = stroke;
+                        if (stroke != string.Empty) outline.StrokeColor = Util.ChangeColorName(stroke);
                         if (double.TryParse(attr(line ? XmlConst.outlinetint : XmlConst.aminukibacktint), out number)) outline.StrokeTint = number;
                         if (line && double.TryParse(attr(XmlConst.outlinewidth), out number)) outline.StrokeWeight = number;
                         if (attr(XmlConst.outlinedropdistance) == string.Empty) continue;
@@ -367,7 +368,7 @@ namespace VelveLia
                         if (double.TryParse(attr(XmlConst.outlinedropspread), out number)) shadow.Spread = number;
                         if (double.TryParse(attr(XmlConst.outlinedropopacity), out number)) shadow.Opacity = number;
                         if (double.TryParse(attr(XmlConst.outlinedropangle), out number)) shadow.Angle = number;
-                        if (attr(XmlConst.outlinedroswatch) != string.Empty) shadow.EffectColor = attr(XmlConst.outlinedroswatch);
+                        if (attr(XmlConst.outlinedroswatch) != string.Empty) shadow.EffectColor = Util.ChangeColorName(attr(XmlConst.outlinedroswatch));
                     }
                     return null;
                 case XmlConst.mojigousei:
@@ -429,15 +430,15 @@ namespace VelveLia
             if (double.TryParse(attr(XmlConst.rubyoffsetx), out value)) text.RubyXOffset = value;
             if (double.TryParse(attr(XmlConst.rubyoffsety), out value)) text.RubyYOffset = value;
             if (double.TryParse(attr(XmlConst.rubysize), out value)) text.RubyFontSize = value;
-            if (attr(XmlConst.rubycolor) != string.Empty) text.RubyFill = attr(XmlConst.rubycolor);
+            if (attr(XmlConst.rubycolor) != string.Empty) text.RubyFill = Util.ChangeColorName(attr(XmlConst.rubycolor));
             if (attr(XmlConst.rubyfont) != string.Empty) text.RubyFont = attr(XmlConst.rubyfont) + (attr(XmlConst.rubystyle) == string.Empty ? "" : "\t" + attr(XmlConst.rubystyle));
             XmlConst.RubySpacing spacing;
-            if (Enum.TryParse(attr(XmlConst.rubyspace), out spacing)) text.RubyParentSpacing = (InDesign.idRubyParentSpacing)Enum.GetValues(typeof(InDesign.idRubyParentSpacing)).GetValue((int)spacing);
+            if (Enum.TryParse(attr(XmlConst.rubyspace), out spacing)) text.RubyParentSpacing = (InDesign.idRubyParentSpacing)InDeclaredOrder(typeof(InDesign.idRubyParentSpacing), (int)spacing);
             XmlConst.RubyOverHang overhang;
             if (Enum.TryParse(attr(XmlConst.rubyoverhang), out overhang))
             {
                 text.RubyOverhang = overhang != XmlConst.RubyOverHang.なし;
-                text.RubyParentOverhangAmount = (InDesign.idRubyOverhang)Enum.GetValues(typeof(InDesign.idRubyOverhang)).GetValue((int)overhang);
+                text.RubyParentOverhangAmount = (InDesign.idRubyOverhang)InDeclaredOrder(typeof(InDesign.idRubyOverhang), (int)overhang);
             }
             return null;
         }
@@ -562,7 +563,13 @@ namespace VelveLia
 
         static bool Yes(string value)
         {
-            return value.IndexOf('t') >= 0 || value.IndexOf('T') >= 0 || value == "あり";
+            return value == "あり";
+        }
+
+        /// <summary>The member of an InDesign enum at a position of its declaration (XmlConst's enums follow it).</summary>
+        static object InDeclaredOrder(Type type, int position)
+        {
+            return type.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)[position].GetValue(null);
         }
 
         /// <summary>

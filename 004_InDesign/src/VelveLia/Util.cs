@@ -3017,7 +3017,7 @@ namespace VelveLia
                         InDesign.Character spaceCharacter = myStory.Characters[kakomiPostSpace[sp]];
                         // A stored index equal to the character count points at the story end, so
                         // the space there is deleted outright.
-                        if (spaceCharacter.Index == storycount) { spaceCharacter.Delete(); }
+                        if (kakomiPostSpace[sp] == storycount) { spaceCharacter.Delete(); }
                         else if (spaceCharacter.Index < storycount)
                         {
                             // Otherwise the space is deleted only when the next character is a
@@ -3047,7 +3047,7 @@ namespace VelveLia
                     try
                     {
                         InDesign.Character spaceCharacter = myCell.Characters[kakomiPostSpace[sp]];
-                        if (spaceCharacter.Index == storycount) { spaceCharacter.Delete(); }
+                        if (kakomiPostSpace[sp] == storycount) { spaceCharacter.Delete(); }
                         else if (spaceCharacter.Index < storycount)
                         {
                             InDesign.Character storyCharacter = myCell.Characters[kakomiPostSpace[sp] + 1];
