@@ -323,6 +323,14 @@ namespace SpicyTests
                 File.WriteAllText(path, "one line only\r\n");
                 Assert.Equal(new[] { "入力形式が異なります。" }, FormDriver.Run(form, "Read_Click", path));
             }
+            using (var form = new PDFMentsuke(new tagDataParam()))
+            {
+                // The 64-page template: one header field for each field of its row.
+                Ctl<ComboBox>(form, "MentsukeCombo").SelectedIndex = 4;
+                FormDriver.Run(form, "Save_Click", path);
+            }
+            lines = File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS"));
+            Assert.Equal(lines[0].Split(',').Length, lines[1].Split(',').Length);
         }
     }
 }

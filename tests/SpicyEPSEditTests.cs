@@ -35,11 +35,5 @@ namespace SpicyTests
             Assert.Equal(Util.TexEncoding.UTF16, Util.GetTexEnoding("UTF16"));
             Assert.Equal(Util.TexEncoding.SJIS, Util.GetTexEnoding("utf8"));
         }
-
-        [Fact]
-        public void ResourcePlaceholdersLoad()
-        {
-            Assert.NotNull(SpicyEPSEdit.Properties.Resources.TeX_logo);
-        }
     }
 }

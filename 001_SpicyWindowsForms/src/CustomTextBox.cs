@@ -76,8 +76,8 @@ namespace Spicy.Windows.Forms
         private decimal minValue;
 
         /// <summary>
-        /// Checks run only when CheckedTiming is Validating, and the Currency kinds reformat their
-        /// text on Enter and Leave.
+        /// Checks run on Validating or, with Immediately, on every change of the text (None: never),
+        /// and the Currency kinds reformat their text on Enter and Leave.
         /// </summary>
         public CustomTextBox()
         {

@@ -64,19 +64,6 @@ namespace InDesignStandIn
         public bool Visible { get { return Get<bool>("Visible"); } set { Set("Visible", value); } }
     }
 
-    public partial class Spreads : Coll, InDesign.Spreads
-    {
-    }
-
-    public partial class Spread : Item, InDesign.Spread
-    {
-        public InDesign.idSpreadFlattenerLevel FlattenerOverride { get { return Get<InDesign.idSpreadFlattenerLevel>("FlattenerOverride"); } set { Set("FlattenerOverride", value); } }
-        public InDesign.idPageTransitionTypeOptions PageTransitionType { get { return Get<InDesign.idPageTransitionTypeOptions>("PageTransitionType"); } set { Set("PageTransitionType", value); } }
-        public InDesign.idPageTransitionDirectionOptions PageTransitionDirection { get { return Get<InDesign.idPageTransitionDirectionOptions>("PageTransitionDirection"); } set { Set("PageTransitionDirection", value); } }
-        public InDesign.idPageTransitionDurationOptions PageTransitionDuration { get { return Get<InDesign.idPageTransitionDurationOptions>("PageTransitionDuration"); } set { Set("PageTransitionDuration", value); } }
-        public dynamic Duplicate(InDesign.idLocationOptions To, object Reference) { throw NotSupported(); }
-    }
-
     public partial class TextFrames : Coll, InDesign.TextFrames
     {
     }
@@ -85,10 +72,6 @@ namespace InDesignStandIn
     {
         public InDesign.ObjectStyle AppliedObjectStyle { get { return Get<InDesign.ObjectStyle>("AppliedObjectStyle"); } set { Set("AppliedObjectStyle", value); } }
         public dynamic StrokeWeight { get { return Get<dynamic>("StrokeWeight"); } set { Set("StrokeWeight", value); } }
-    }
-
-    public partial class Stories : Coll, InDesign.Stories
-    {
     }
 
     public partial class Story : Item, InDesign.Story
@@ -268,10 +251,6 @@ namespace InDesignStandIn
         public string RubyString { get { return Get<string>("RubyString"); } set { Set("RubyString", value); } }
     }
 
-    public partial class Cells : Coll, InDesign.Cells
-    {
-    }
-
     public partial class Cell : Item, InDesign.Cell
     {
         public dynamic LeftInset { get { return Get<dynamic>("LeftInset"); } set { Set("LeftInset", value); } }
@@ -288,10 +267,6 @@ namespace InDesignStandIn
         public InDesign.Objects ChangeText(object ReverseOrder) { throw NotSupported(); }
     }
 
-    public partial class Tables : Coll, InDesign.Tables
-    {
-    }
-
     public partial class Table : Item, InDesign.Table
     {
         public int HeaderRowCount { get { return Get<int>("HeaderRowCount"); } set { Set("HeaderRowCount", value); } }
@@ -303,17 +278,6 @@ namespace InDesignStandIn
         public InDesign.Cells Cells { get { throw NotSupported(); } }
         public InDesign.Rows Rows { get { throw NotSupported(); } }
         public InDesign.Columns Columns { get { throw NotSupported(); } }
-        public void Delete() { throw NotSupported(); }
-    }
-
-    public partial class Rows : Coll, InDesign.Rows
-    {
-    }
-
-    public partial class Row : Item, InDesign.Row
-    {
-        public dynamic TopEdgeStrokeWeight { get { return Get<dynamic>("TopEdgeStrokeWeight"); } set { Set("TopEdgeStrokeWeight", value); } }
-        public InDesign.Cells Cells { get { throw NotSupported(); } }
         public void Delete() { throw NotSupported(); }
     }
 
@@ -486,10 +450,6 @@ namespace InDesignStandIn
     }
 
     public partial class TransformationMatrix : Item, InDesign.TransformationMatrix
-    {
-    }
-
-    public partial class Swatch : Item, InDesign.Swatch
     {
     }
 

@@ -7,7 +7,7 @@ using System.Collections;
 namespace Illustrator
 {
        /// <summary>
-       /// The identifier pairs the enum with Illustrator's type library, so the name and the member
+       /// The enum copies Illustrator's type library, so the name and the member
        /// values must match it.
        /// </summary>
        public enum AiExportType

@@ -121,7 +121,7 @@ namespace InDesign
     }
 
     [ComImport]
-    [Guid("1C0A5B8E-5D2F-4A39-9C1E-7B6A3E2F4D10")]
+    [Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4")]
     public interface Application : _Application
     {
     }

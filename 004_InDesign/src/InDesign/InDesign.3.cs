@@ -5,7 +5,7 @@ namespace InDesign
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("03565FF4-DCD5-443C-9D97-1F7585D3A496"), InterfaceType((short) 2)]
+    [ComImport, Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4"), InterfaceType((short) 2)]
     public interface Application : _Application
     {
     }

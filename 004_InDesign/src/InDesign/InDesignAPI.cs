@@ -329,8 +329,7 @@ namespace InDesign
         }
     }
     /// <summary>
-    /// Each enum is marked with the same type-library scope GUID plus its full name, which lets it
-    /// match the application's enum under type equivalence. Both strings must stay unchanged.
+    /// Each enum copies the application's enum of the same name, with its values.
     /// </summary>
     public enum idAlternateGlyphForms
     {

@@ -392,7 +392,7 @@ namespace InDesign
     /// <summary>
     /// This interface inherits IEnumerable so that foreach works on it. For an IDispatch interface
     /// the runtime obtains the enumerator from the object's standard enumeration member. As with
-    /// Text, the Guid must match exactly for type equivalence to hold.
+    /// Text, the Guid must match exactly or the cast to it fails.
     /// </summary>
     [ComImport]
     [Guid("77617588-D3DE-11D1-AAA6-00C04FA349C7")]

@@ -71,7 +71,7 @@ namespace InDesign
     }
 
     /// <summary>
-    /// The type is marked so it carries only the members that are used. Calling a
+    /// The type carries only the members that are used. Calling a
     /// host member not declared here requires adding it with its exact DispId.
     /// </summary>
     [ComImport]

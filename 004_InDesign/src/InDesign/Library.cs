@@ -1,9 +1,7 @@
 namespace InDesign
 {
     /// <summary>
-    /// Embedded interop enum. The GUID and name tie it to the type library's enum, so both must
-    /// stay exactly as written or the runtime will not unify it with other assemblies that embed
-    /// the same type.
+    /// Interop enum copied from the type library's enum of the same name.
     /// </summary>
     public enum idUndoModes
     {
@@ -122,7 +120,7 @@ namespace InDesign
 namespace Photoshop
 {
     /// <summary>
-    /// Embedded COM interface, dispatched late through IDispatch. The GUID must match the host's
+    /// COM interface, dispatched late through IDispatch. The GUID must match the host's
     /// interface, and only members with a correct DispId can be reached.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]

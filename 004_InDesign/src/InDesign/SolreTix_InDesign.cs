@@ -409,9 +409,8 @@ namespace InDesign
     public interface EPSImportPreference
     {
         /// <summary>
-        /// With this local copy is matched to the type library by its Guid. The
-        /// Guid and the DispIds must stay identical for type equivalence with other assemblies that
-        /// embed the same interface.
+        /// The interface is found by its Guid and each member by its DispId, so both must stay
+        /// identical to the type library's.
         /// </summary>
         [DispId(1884246089)]
         bool OPIComments

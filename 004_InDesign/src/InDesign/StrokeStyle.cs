@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace InDesign;
 
 /// <summary>
-/// Interop interface embedded by type identity and dispatched late through IDispatch, so each
+/// Interop interface dispatched late through IDispatch, so each
 /// DispId must match the host's own id or the call fails at run time.
 /// </summary>
 [ComImport]

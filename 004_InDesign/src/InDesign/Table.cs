@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace InDesign;
 
 /// <summary>
-/// Late-bound table interface embedded by type identity. Members are resolved by DispId at call
+/// Late-bound table interface. Members are resolved by DispId at call
 /// time, so those ids must not be changed.
 /// </summary>
 [ComImport]

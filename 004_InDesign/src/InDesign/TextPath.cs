@@ -7,7 +7,7 @@ namespace InDesign
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Embedded COM interop type: the Guid must match the application's type library, or the cast
+    /// COM interop type: the Guid must match the application's type library, or the cast
     /// from a late-bound object fails at run time.
     /// </summary>
     [ComImport, DefaultMember("Name"), Guid("CB13E01A-0161-4A08-BA44-E3F1E0256900"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace InDesign;
 
 /// <summary>
-/// Embedded interop type: calls are late-bound through IDispatch, so each member reaches the host
+/// Interop type: calls are late-bound through IDispatch, so each member reaches the host
 /// only by its DispId. Member names and declaration order can change freely, but the GUID and every
 /// DispId must stay exactly as they are.
 /// </summary>

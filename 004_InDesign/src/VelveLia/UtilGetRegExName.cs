@@ -25,14 +25,6 @@ namespace VelveLia
             StartPosition = FormStartPosition.CenterParent;
             var OKButton = new Button { Text = "OK", Location = new Point(116, 64), DialogResult = DialogResult.OK };
             var CancelButton = new Button { Text = "キャンセル", Location = new Point(197, 64), DialogResult = DialogResult.Cancel };
-            OKButton.Click += (s, e) =>
-            {
-                if (NameTextBox.Text.Trim() == string.Empty)
-                {
-                    MessageBox.Show("登録名を入力してください。");
-                    DialogResult = DialogResult.None;
-                }
-            };
             Controls.AddRange(new Control[] { new Label { Text = "登録名", Location = new Point(12, 12), AutoSize = true }, NameTextBox, OKButton, CancelButton });
             AcceptButton = OKButton;
             this.CancelButton = CancelButton;
