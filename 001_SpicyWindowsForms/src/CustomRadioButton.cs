@@ -68,7 +68,7 @@ namespace Spicy.Windows.Forms
             }
         }
 
-        [Bindable(true), DefaultValue(true)]
+        [Bindable(true), DefaultValue(false)]
         [Category("カスタムプロパティ")]
         [Description("チェックを外せるかどうか")]
         public bool CanRemove
