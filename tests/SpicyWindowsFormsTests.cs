@@ -32,6 +32,7 @@ namespace SpicyTests
         [InlineData(InputCheckedKind.FullSizeKatakana, "カタカナー", true)]
         [InlineData(InputCheckedKind.FullSizeKatakana, "かな", false)]
         [InlineData(InputCheckedKind.HalfSizeKatakana, "ｶﾀｶﾅ", true)]
+        [InlineData(InputCheckedKind.HalfSizeKatakana, "ｦﾊﾟｰｯ", true)]
         [InlineData(InputCheckedKind.HalfSizeKatakana, "カタ", false)]
         [InlineData(InputCheckedKind.Hiragana, "ひらがな", true)]
         [InlineData(InputCheckedKind.Hiragana, "カナ", false)]
@@ -65,6 +66,19 @@ namespace SpicyTests
                 string msg;
                 Assert.False(box.InputCheck(out msg));
                 Assert.Equal("入力範囲は -5 ～ 20 です。", msg);
+            }
+        }
+
+        [Fact]
+        public void LeaveGroupsAPlainAmountAndLeavesOtherTextAsTyped()
+        {
+            using (var box = new CustomTextBox { CheckedKind = InputCheckedKind.CurrencyNoEn, Text = "1234567" })
+            {
+                Call(box, "OnLeave", System.EventArgs.Empty);
+                Assert.Equal("1,234,567", box.Text);
+                box.Text = "12a";
+                Call(box, "OnLeave", System.EventArgs.Empty);
+                Assert.Equal("12a", box.Text);
             }
         }
 

@@ -149,18 +149,20 @@ namespace Spicy.Windows.Forms
         {
             if (this.CheckedKind == InputCheckedKind.Currency)
             {
-                if (this.Text.Length != 0)
+                int amount;
+                if (this.Text.Length != 0 && int.TryParse(this.Text, out amount))
                 {
-                    // Convert.ToInt32 throws on text that is not a plain integer or is out of int
-                    // range, and Leave runs whatever CheckedTiming is set to.
-                    this.Text = Convert.ToInt32(this.Text).ToString("C");
+                    // Text that is not a plain integer or is out of int range is left as typed,
+                    // and Leave runs whatever CheckedTiming is set to.
+                    this.Text = amount.ToString("C");
                 }
             }
             else if (this.CheckedKind == InputCheckedKind.CurrencyNoEn)
             {
-                if (this.Text.Length != 0)
+                int amount;
+                if (this.Text.Length != 0 && int.TryParse(this.Text, out amount))
                 {
-                    this.Text = Convert.ToInt32(this.Text).ToString("#,##0");
+                    this.Text = amount.ToString("#,##0");
                 }
             }
 
@@ -612,7 +614,7 @@ namespace Spicy.Windows.Forms
                     //半角カタカナチェック
                     case InputCheckedKind.HalfSizeKatakana:
 
-                        Regex checkHalfSizeKatakana = new Regex(@"^[ｱ-ﾞ]+$");
+                        Regex checkHalfSizeKatakana = new Regex(@"^[ｦ-ﾟ]+$");
 
                         if (!checkHalfSizeKatakana.IsMatch(this.Text))
                         {
