@@ -22,10 +22,10 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void ExecuteProgsReturnsTheExitCodeAndZeroWhenTheProgramIsMissing()
+        public void ExecuteProgsReturnsTheExitCodeAndThrowsWhenTheProgramIsMissing()
         {
             Assert.Equal(3, Util.ExecuteProgs(Path.GetTempPath(), "/bin/sh", "-c \"exit 3\""));
-            Assert.Equal(0, Util.ExecuteProgs(Path.GetTempPath(), "/no/such/program", ""));
+            Assert.ThrowsAny<System.Exception>(() => Util.ExecuteProgs(Path.GetTempPath(), "/no/such/program", ""));
         }
 
         [Fact]

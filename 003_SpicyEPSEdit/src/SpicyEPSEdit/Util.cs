@@ -102,8 +102,8 @@ namespace SpicyEPSEdit
         {
             Process objProcess = new Process() ;
             int nExitCode = 0;
-            // If starting or waiting throws, the error is swallowed and 0 is returned, the same as
-            // a clean exit.
+            // If starting or waiting throws, the error is passed on to the caller after the process
+            // object is closed.
             try
             {
                 objProcess.SynchronizingObject = null;        // 外部End時の通知先（ISynchronizeInvokeインタフェース）
@@ -124,6 +124,7 @@ namespace SpicyEPSEdit
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
