@@ -62,9 +62,8 @@ namespace CustomJidoriDefine
 					return;
 				}
 				StatusPanel2.Text = "中断処理をしています。";
-				// Abort and then Join, so the form closes only after the worker thread has ended.
-				indthread.Abort();
-				indthread.Join();
+				// Abort and then wait, so the form closes only after the worker thread has ended.
+				StopThread();
 			}
 			Close();
 		}
@@ -188,12 +187,34 @@ namespace CustomJidoriDefine
             if (indthread != null)
             {
                 StatusPanel2.Text = "中断処理をしています。";
-                // Join blocks until the thread has stopped. Only then are the buttons switched
+                // StopThread waits until the thread has stopped. Only then are the buttons switched
                 // back.
-                indthread.Abort();
-                indthread.Join();
+                StopThread();
                 SwitchControll(false);
                 StatusPanel2.Text = "強制中断しました。";
+            }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!e.Cancel)
+            {
+                StopThread();
+            }
+        }
+
+        private void StopThread()
+        {
+            Thread t = indthread;
+            if (t == null)
+            {
+                return;
+            }
+            t.Abort();
+            while (t.IsAlive)
+            {
+                Application.DoEvents();
             }
         }
         /// <summary>
