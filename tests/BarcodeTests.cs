@@ -93,6 +93,9 @@ namespace SpicyTests
             Assert.False(JANBarCode.PaintBarCode(ref bad, 0, false, Path.Combine(dir, "bad.bmp"), 1, 0, "", ref none));
             string letters = "49O1234";
             Assert.False(JANBarCode.PaintBarCode(ref letters, 0, false, Path.Combine(dir, "bad.bmp"), 1, 0, "", ref none));
+            string ten = "4901234567";
+            Assert.False(JANBarCode.PaintBarCode(ref ten, 0, false, Path.Combine(dir, "ten.bmp"), 1, 0, "", ref none));
+            Assert.False(File.Exists(Path.Combine(dir, "ten.bmp")));
         }
 
         [Fact]

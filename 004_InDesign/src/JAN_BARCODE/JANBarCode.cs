@@ -125,6 +125,7 @@ namespace JAN_BARCODE
 			}
 			mygraph.FillRectangle(Brushes.White, 0, 0, nWidth, nHeight);
 			Rectangle rect1 = new Rectangle(0, 0, nWidth, nHeight);
+			badd = false;
 			if (barformat == 0)
 			{
 				if (barCode.Length == 8 || barCode.Length == 7)
@@ -165,6 +166,7 @@ namespace JAN_BARCODE
 				bm.Dispose();
 			}
 			mygraph.Dispose();
+			myMap.Dispose();
 			}
 			return badd;
 			
