@@ -320,6 +320,13 @@ namespace SpicyTests
                 Assert.Equal(1, Ctl<ComboBox>(form, "MentsukeCombo").SelectedIndex);
                 Assert.Equal("背丁", Ctl<TextBox>(form, "Setyo").Text);
                 Assert.Equal("-A", Ctl<TextBox>(form, "Setyo1").Text);
+                // A style written without a suffix is read back as the style.
+                File.WriteAllText(path, "h\r\n4/0,,S,2,\r\n");
+                FormDriver.Run(form, "Read_Click", path);
+                Assert.Equal(2, Ctl<ComboBox>(form, "comboSyotai").SelectedIndex);
+                Assert.Equal("", Ctl<TextBox>(form, "Setyo1").Text);
+                File.WriteAllText(path, "h\r\n8/0,,S\r\n");
+                Assert.Equal(new[] { "入力形式が異なります。" }, FormDriver.Run(form, "Read_Click", path));
                 File.WriteAllText(path, "one line only\r\n");
                 Assert.Equal(new[] { "入力形式が異なります。" }, FormDriver.Run(form, "Read_Click", path));
             }

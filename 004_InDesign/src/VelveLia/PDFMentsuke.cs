@@ -366,7 +366,7 @@ namespace VelveLia
                 if( data != null ){
 					int mentsuke = 0;
 					int mCount = 0;
-					if( int.TryParse(data0[0], out mCount) ){
+					if( data.Length >= 5 && int.TryParse(data0[0], out mCount) ){
 						// A page count other than 4, 8, 16, 32 or 64 keeps index 0, which is 4
 						// pages.
 						switch(mCount) {
@@ -447,12 +447,16 @@ namespace VelveLia
             // Index 0 to 4 stands for 4, 8, 16, 32 and 64 pages.
             MentsukeCombo.SelectedIndex = mIndex;
 
-            ImageFitCheckBox.SelectedIndex = Convert.ToInt32(imageFit);
+            int fitIndex;
+            if( !int.TryParse(imageFit, out fitIndex) || fitIndex < 0 || fitIndex >= ImageFitCheckBox.Items.Count ){
+                fitIndex = 0;
+            }
+            ImageFitCheckBox.SelectedIndex = fitIndex;
 
             Setyo.Text = setyo;
             if( setyo1 != string.Empty ){
-				// A one-character value carries no suffix, so it is used as the suffix text with
-				// style 0.
+				// A one-character value carries no suffix, so a digit is used as the style and any
+				// other character is used as the suffix text with style 0.
 				if( setyo1.Length >= 2 ){
 					string buf1 = setyo1.Substring(0, 1);
 					string buf2 = setyo1.Substring(1);
@@ -470,8 +474,15 @@ namespace VelveLia
 					Setyo1.Text = buf2;
 				}
 				else{
-					comboSyotai.SelectedIndex = 0;
-					Setyo1.Text = setyo1;
+					int singleIndex;
+					if( int.TryParse(setyo1, out singleIndex) && singleIndex >= 0 && singleIndex < comboSyotai.Items.Count ){
+						comboSyotai.SelectedIndex = singleIndex;
+						Setyo1.Text = string.Empty;
+					}
+					else{
+						comboSyotai.SelectedIndex = 0;
+						Setyo1.Text = setyo1;
+					}
 				}
             }else{
 				comboSyotai.SelectedIndex = 0;
