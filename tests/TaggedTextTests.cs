@@ -196,6 +196,21 @@ namespace SpicyTests
         }
 
         [Fact]
+        public void HeadingFrameSpansItsColumnsAndIsPlacedByItsOffsetsAndWidth()
+        {
+            var tfp = (TextFramePreference)frame.TextFramePreferences;
+            tfp.TextColumnCount = 3;
+            tfp.TextColumnGutter = 10;
+            doc.ObjectStyleList.Keep(new ObjectStyle { Name = "見出し枠" });
+            doc.ObjectStyleList.Keep(new ObjectStyle { Name = "横見出し", StoryPreferences = new StoryPreference { StoryOrientation = InDesign.idStoryHorizontalOrVertical.idHorizontal } });
+            InsertStory("<p dannukimidashi=\"2\" framestyle=\"見出し枠\" hight=\"30\">二段</p>\r\n<p dannukimidashi=\"全段\" framestyle=\"見出し枠\" hight=\"30\" width=\"120\">中央</p>\r\n"
+                + "<p dannukimidashi=\"全段\" framestyle=\"横見出し\" hight=\"30\" xoffset=\"20\">横</p>");
+            Assert.Equal(new object[] { 0d, 70d, 130d, 100d }, (object[])((TextFrame)doc.TextFrames[2]).GeometricBounds);
+            Assert.Equal(new object[] { 40d, 35d, 160d, 65d }, (object[])((TextFrame)doc.TextFrames[3]).GeometricBounds);
+            Assert.Equal(new object[] { 20d, 0d, 50d, 100d }, (object[])((TextFrame)doc.TextFrames[4]).GeometricBounds);
+        }
+
+        [Fact]
         public void RubyIsGroupOrPerCharacterAndNeedsItsReading()
         {
             var story = InsertStory("<p><ruby space=\"調整しない\"><rb>漢字</rb><rp>(</rp><rt>かんじ</rt><rp>)</rp></ruby><ruby kind=\"モノルビ\" position=\"下\" align=\"肩付き\" size=\"6\" overhang=\"親１文字分\">"

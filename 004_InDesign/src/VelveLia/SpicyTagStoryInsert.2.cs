@@ -163,7 +163,7 @@ namespace VelveLia
                                 {
                                     //gutter
                                     double textcolumnwidth = baseWidth;
-                                    double tempWidth = (double)((textcolumnwidth - ((double)tfp.TextColumnGutter) * (columnCount - 1)) / nDanNuki * nDanNuki);
+                                    double tempWidth = (double)((textcolumnwidth - ((double)tfp.TextColumnGutter) * (columnCount - 1)) / columnCount * nDanNuki);
 
                                     // This adds the gutters between the spanned columns back in.
                                     // For example, tempWidth 300 with a gutter of 5 and 3 columns
@@ -240,8 +240,8 @@ namespace VelveLia
                             movePos = new double[]{
                             gb[0] + dblDanNukiXOffset,
                             gb[1] + dblDanNukiOffset,
-                            gb[0] + dblHeight,
-                            gb[1] + columnwidth - dblDanNukiOffset,
+                            gb[0] + dblDanNukiXOffset + dblHeight,
+                            gb[1] + dblDanNukiOffset + columnwidth,
                         };
                         }
                         else
@@ -252,15 +252,16 @@ namespace VelveLia
                             movePos = new double[]{
                             gb[0]+ dblDanNukiOffset,
                             gb[3] - dblHeight - dblDanNukiXOffset,
-                            gb[0]+ columnwidth - dblDanNukiOffset,
+                            gb[0]+ dblDanNukiOffset + columnwidth,
                             gb[3] - dblDanNukiXOffset,
                         };
                         }
 
+                        TextFrame myNewTextFrame = null;
                         try
                         {
                             //段抜き見出しのボックスを作成
-                            TextFrame myNewTextFrame = myDoc.TextFrames.Add(myDoc.Layers[1], InDesign.idLocationOptions.idAtEnd, myDoc);
+                            myNewTextFrame = myDoc.TextFrames.Add(myDoc.Layers[1], InDesign.idLocationOptions.idAtEnd, myDoc);
                             myNewTextFrame.GeometricBounds = movePos;
                             myNewTextFrame.AppliedObjectStyle = curObjectStyle;
 
@@ -456,7 +457,7 @@ namespace VelveLia
                                     break;
 
                                 // This pass runs only when the frame overflows, and it uses
-                                // RecCont.scaleStep directly as the per-pass percentage. A
+                                // nStepvalue as the per-pass percentage. A
                                 // right-to-left story is squeezed through VerticalScale; any other
                                 // direction is squeezed through HorizontalScale.
                                 default:
@@ -485,7 +486,7 @@ namespace VelveLia
                                                             startsize += currentsize;
                                                     }
 
-                                                    aChar.VerticalScale = startval[i - 1] * (1 - ((double)RecCont.scaleStep / 100.0 * nLoop));
+                                                    aChar.VerticalScale = startval[i - 1] * (1 - ((double)nStepvalue / 100.0 * nLoop));
                                                 }
                                             }
                                             else
@@ -505,7 +506,7 @@ namespace VelveLia
                                                             startsize += currentsize;
                                                     }
 
-                                                    aChar.HorizontalScale = startval[i - 1] * (1 - ((double)RecCont.scaleStep / 100.0 * nLoop));
+                                                    aChar.HorizontalScale = startval[i - 1] * (1 - ((double)nStepvalue / 100.0 * nLoop));
                                                 }
                                             }
                                         }
@@ -538,7 +539,16 @@ namespace VelveLia
                         }
                         catch (Exception e)
                         {
+                            if (myNewTextFrame != null)
+                            {
+                                myNewTextFrame.Delete();
+                            }
 
+                            string errorMsg = "！！\t" + Convert.ToString(nPageCount + (RecCont.startPage <= 1 ? 0 : RecCont.startPage - 1)) + "ページ\t" + myTextFrame.Label + "は、見出しフレーム作成中にエラーが発生しました。" + e.Message;
+                            logWri.WriteLine(errorMsg);
+                            noPath += 1;
+                            dataErr += 1;
+                            return false;
                         }
                     }
                 }
