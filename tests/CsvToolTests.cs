@@ -256,6 +256,7 @@ namespace SpicyTests
         {
             var split = new SplitLine();
             Assert.Equal(new[] { "a", "b,c", "d\"e", "" }, split.DoubleQuateColumnSplit(',', "a,\"b,c\",\"d\"\"e\",", 0));
+            Assert.Equal(new[] { "a", "b\"" }, split.DoubleQuateColumnSplit(',', "a,b\"\"", 0));
             Assert.Equal(new[] { "a,b", "c" }, split.WithEscapeColumnSplit(',', "a\",\"b,c", 0));
             Assert.Equal(new[] { "a\"", "\"b", "c" }, split.RawColumnSplit(',', "a\",\"b,c", 0));
             Assert.Equal(new[] { "a", "b", "", "" }, split.RawColumnSplit(',', "a,b", 4));

@@ -84,6 +84,10 @@ namespace VelveLia {
                             sb.Append(carrLine[i]);
                         }
                         i++;
+                        if (i == carrLine.Length - 1) {
+                            alLine.Add(sb.ToString());
+                            sb.Remove(0, sb.Length);
+                        }
                         continue;
                     }
                     // A quote before a separator closes quoted mode, so the next iteration splits
