@@ -65,9 +65,24 @@ namespace VelveLia
             int pageEnd = (int)EndPageUpDown.Value;
             // The reader is used only to count pages. It is closed right away so the file is not
             // held open while the editor opens it.
-            PdfReader reader = new PdfReader(SourceFileTextBox.Text);
-            int numberOfPages = reader.NumberOfPages;
-            reader.Close();
+            int numberOfPages;
+            try
+            {
+                PdfReader reader = new PdfReader(SourceFileTextBox.Text);
+                numberOfPages = reader.NumberOfPages;
+                reader.Close();
+            }
+            catch (Exception)
+            {
+                if (!bStayIllust)
+                {
+                    illApp.UserInteractionLevel = Illustrator.AiUserInteractionLevel.aiDisplayAlerts;
+                    illApp.Quit();
+                    illApp = null;
+                }
+                Cursor = Cursors.Default;
+                return;
+            }
             // The requested range is clamped to the real document. For example, start 0, end 50 on
             // a 12-page PDF becomes pages 1 to 12. Start 20, end 50 on the same PDF becomes start
             // 12, end 12, so a single page is converted.
@@ -108,8 +123,9 @@ namespace VelveLia
                 try
                 {
                     // The page number is zero-padded to five digits. For example, base name "doc"
-                    // and page 7 give "doc00007", and the extension is added by each format case.
-                    string outPath = Path.Combine(OutFolderTextBox.Text, filename + i.ToString("00000"));
+                    // and page 7 give "doc00007.", and each format case puts its extension after the
+                    // dot, so a dot in the base name is kept.
+                    string outPath = Path.Combine(OutFolderTextBox.Text, filename + i.ToString("00000") + ".");
                     //　PDFを開く
                     pdfOptions.PageToOpen = i;
                     illApp.Open(SourceFileTextBox.Text, Illustrator.AiDocumentColorSpace.aiDocumentCMYKColor);
