@@ -157,14 +157,19 @@ namespace SpicyTests
                 var list = Ctl<ListView>(form, "ExplainListView");
                 list.Items.Add(new ListViewItem(new[] { "郵便番号", "[0-9]{3}-[0-9]{4}" }));
                 FormDriver.Run(form, "WriteListButton_Click");
+                Ctl<NumericUpDown>(form, "InsertColNumber").Value = 2;
                 FormDriver.Run(form, "SaveDataButton_Click", rxd);
+                FormDriver.Run(form, "SaveDataButton_Click", rxd);
+                Assert.True(File.Exists(Path.Combine(dir, "set_rxd.bak")));
                 list.Items.Clear();
                 FormDriver.Run(form, "ReadListButton_Click");
                 Assert.Equal("[0-9]{3}-[0-9]{4}", list.Items[0].SubItems[1].Text);
             }
             using (var form = new UtilRegex(true))
             {
+                FormDriver.Run(form, "GetRecordHeaderButton_Click", Csv("one.csv", Encoding.UTF8, "a"));
                 FormDriver.Run(form, "ReadDataButton_Click", rxd);
+                Assert.Equal(2, Ctl<NumericUpDown>(form, "InsertColNumber").Value);
                 Assert.Equal("^b$", Ctl<TextBox>(form, "RegularExTextBox").Text);
                 Assert.Equal(3, Ctl<ComboBox>(form, "MethodComboBox").SelectedIndex);
                 Assert.Equal("2", Ctl<Label>(form, "SelectedNumberLabel").Text);
@@ -181,6 +186,20 @@ namespace SpicyTests
             {
                 FormDriver.Run(form, "ExcuteButton_Click", csv);
                 Assert.Equal(100, Output(csv).Length);
+            }
+        }
+
+        [Fact]
+        public void RegexStopsOnABadPatternOrTheInputFolder()
+        {
+            string csv = Csv("bad.csv", Encoding.Unicode, "a,1");
+            using (var form = Regex(csv, 2, "[0-9", 0))
+            {
+                Assert.Contains("正規表現パターンに問題があります。", FormDriver.Run(form, "ExcuteButton_Click", csv));
+                Ctl<TextBox>(form, "RegularExTextBox").Text = "[0-9]";
+                Ctl<TextBox>(form, "OutFolderTextBox").Text = dir;
+                Assert.Contains("出力フォルダーが入力ファイルのフォルダーと同じです。", FormDriver.Run(form, "ExcuteButton_Click", csv));
+                Assert.Equal(new[] { "a,1" }, File.ReadAllLines(csv));
             }
         }
     

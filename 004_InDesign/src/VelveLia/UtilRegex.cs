@@ -216,9 +216,8 @@ namespace VelveLia
             saveFileDialog.OverwritePrompt = false;
             if ( saveFileDialog.ShowDialog () == DialogResult.OK ) {
                 if ( System.IO.File.Exists ( saveFileDialog.FileName ) ) {
-                    // The backup name is built from the file name alone; set.rxd gives
-                    // set_rxd.bak.
-                    string strBackup = Path.GetFileNameWithoutExtension ( saveFileDialog.FileName ) + "_rxd.bak";
+                    // The backup goes beside the settings file; set.rxd gives set_rxd.bak.
+                    string strBackup = Path.Combine ( Path.GetDirectoryName ( saveFileDialog.FileName ), Path.GetFileNameWithoutExtension ( saveFileDialog.FileName ) + "_rxd.bak" );
                     // File.Move throws when the destination exists, so the older backup is deleted
                     // first.
                     if ( System.IO.File.Exists ( strBackup ) ) {
@@ -340,6 +339,9 @@ namespace VelveLia
                         case 8:
                             if ( string.IsNullOrEmpty ( srLine ) == false ) {
                                 if ( int.TryParse ( srLine, out nValue ) == true ) {
+                                    if ( nValue > this.InsertColNumber.Maximum ) {
+                                        this.InsertColNumber.Maximum = nValue;
+                                    }
                                     this.InsertColNumber.Value = nValue;
                                 }
                             }
@@ -455,6 +457,10 @@ namespace VelveLia
                 // the same name from different folders therefore write to one output, and the
                 // later one replaces the earlier.
                 string strOutFile = Path.Combine ( OutFolderTextBox.Text, Path.GetFileName ( filepaths[i] ) );
+                if ( string.Compare ( Path.GetFullPath ( strOutFile ), Path.GetFullPath ( filepaths[i] ), StringComparison.OrdinalIgnoreCase ) == 0 ) {
+                    MessageBox.Show ( "出力フォルダーが入力ファイルのフォルダーと同じです。" );
+                    return false;
+                }
                 // Any earlier output of the same name is removed first, so results never
                 // accumulate across runs.
                 if ( System.IO.File.Exists ( strOutFile ) ) {
@@ -529,9 +535,17 @@ namespace VelveLia
                                 }
                             }
                             bool bIsMatch = false;
-                            // Compiled for each non-empty row. An invalid pattern raises
-                            // ArgumentException here on the first such row.
-                            Regex regex = new Regex ( strFindString );
+                            // Compiled for each non-empty row. An invalid pattern stops the
+                            // run with a message on the first such row.
+                            Regex regex;
+                            try {
+                                regex = new Regex ( strFindString );
+                            }
+                            catch ( ArgumentException ) {
+                                rawRead.Close ();
+                                MessageBox.Show ( "正規表現パターンに問題があります。" );
+                                return false;
+                            }
                             // 正規表現マッチングの判定
                             if ( regex.IsMatch ( strTargetString ) ) {
                                 // 置換文字
