@@ -214,6 +214,24 @@ namespace SpicyTests
         }
 
         [Fact]
+        public void RowSettingsKeepTheirBackupBesideThemAndLoadOverANarrowerSample()
+        {
+            string lsd = Path.Combine(dir, "set.lsd");
+            using (var form = Rows(Csv("wide.csv", Encoding.UTF8, "a,b,c,d"), 1, 1))
+            {
+                Ctl<NumericUpDown>(form, "OtherConditionNumericUpDown").Value = 4;
+                FormDriver.Run(form, "SaveButton_Click", lsd);
+                FormDriver.Run(form, "SaveButton_Click", lsd);
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "set_lsd.bak")));
+            using (var form = Rows(Csv("narrow.csv", Encoding.UTF8, "a,b"), 1, 1))
+            {
+                FormDriver.Run(form, "ReadButton_Click", lsd);
+                Assert.Equal(4, Ctl<NumericUpDown>(form, "OtherConditionNumericUpDown").Value);
+            }
+        }
+
+        [Fact]
         public void RowCopyRepeatsEachRowByItsCount()
         {
             string csv = Csv("copy.csv", Encoding.GetEncoding("Shift_JIS"), "山田,2", "佐藤,x", "鈴木,3");
@@ -263,11 +281,17 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void RowHandlingChecksItsTargetColumn()
+        public void RowHandlingChecksItsTargetColumnAndOutputFolder()
         {
             string csv = Csv("c.csv", Encoding.UTF8, "1,2");
             using (var form = Rows(csv, 3, 0))
+            {
                 Assert.Equal(new[] { "対象項目番号が正常ではありません。" }, FormDriver.Run(form, "ExecuteButton_Click"));
+                Ctl<Label>(form, "SelectedNumberLabel").Text = "1";
+                Ctl<TextBox>(form, "OutFolderTextBox").Text = dir;
+                Assert.Equal("出力フォルダーが処理ファイルのフォルダーと同じです。処理を中断しました。", FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv).Last());
+                Assert.Equal(new[] { "1,2" }, File.ReadAllLines(csv));
+            }
         }
     
         [Fact]

@@ -185,7 +185,7 @@ namespace VelveLia
                 {
                     // An existing settings file is renamed to name_lsd.bak before the new one is
                     // written. Any earlier backup of that name is deleted first.
-                    string destFileName = System.IO.Path.GetFileNameWithoutExtension(dialog.FileName) + "_lsd.bak";
+                    string destFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(dialog.FileName), System.IO.Path.GetFileNameWithoutExtension(dialog.FileName) + "_lsd.bak");
                     if (System.IO.File.Exists(destFileName))
                     {
                         System.IO.File.Delete(destFileName);
@@ -319,10 +319,14 @@ namespace VelveLia
                             case 9:
                                 if (int.TryParse(text, out value))
                                 {
-                                    // The value is checked against the maximum in force at this
-                                    // point. That maximum is the one from before the saved column
-                                    // list is read. A NumericUpDown throws
-                                    // ArgumentOutOfRangeException outside its range.
+                                    // The maximum in force here is the one from before the saved
+                                    // column list is read, so it is first raised to the value when
+                                    // lower. A NumericUpDown throws ArgumentOutOfRangeException
+                                    // outside its range.
+                                    if (value > this.OtherConditionNumericUpDown.Maximum)
+                                    {
+                                        this.OtherConditionNumericUpDown.Maximum = value;
+                                    }
                                     this.OtherConditionNumericUpDown.Value = value;
                                 }
                                 break;
@@ -421,6 +425,14 @@ namespace VelveLia
                         dialog.Multiselect = true;
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
+                            foreach (string sourceFile in dialog.FileNames)
+                            {
+                                if (string.Equals(System.IO.Path.GetFullPath(System.IO.Path.Combine(this.OutFolderTextBox.Text, System.IO.Path.GetFileName(sourceFile))), System.IO.Path.GetFullPath(sourceFile), StringComparison.OrdinalIgnoreCase))
+                                {
+                                    MessageBox.Show("出力フォルダーが処理ファイルのフォルダーと同じです。処理を中断しました。");
+                                    return;
+                                }
+                            }
                             string sLine;
                             int recordCount;
                             int fileIndex;
