@@ -99,16 +99,32 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void SortRefusesToRunWithoutAnOutputFolder()
+        public void SortRefusesToRunWithoutAnOutputFolderOrIntoTheInputFolder()
         {
             string csv = Csv("a.csv", Encoding.UTF8, "a,1");
             using (var form = Sort(csv, 2, 1, 0))
             {
                 Ctl<TextBox>(form, "OutFolderTextBox").Text = "";
                 Assert.Equal(new[] { "出力フォルダーが選択されていません。" }, FormDriver.Run(form, "ExecuteButton_Click"));
+                Ctl<TextBox>(form, "OutFolderTextBox").Text = dir;
+                Assert.Equal("出力フォルダーが処理ファイルのフォルダーと同じです。処理を中断しました。", FormDriver.Run(form, "ExecuteButton_Click", DialogResult.Yes, csv).Last());
+                Assert.Equal(new[] { "a,1" }, File.ReadAllLines(csv));
             }
         }
     
+        [Fact]
+        public void SortSettingsLoadAKeyBeyondTheSampleInHand()
+        {
+            string uss = Path.Combine(dir, "set.uss");
+            using (var form = Sort(Csv("wide.csv", Encoding.UTF8, "a,b,c,d"), 4, 1, 1))
+                FormDriver.Run(form, "SaveButton_Click", uss);
+            using (var form = Sort(Csv("narrow.csv", Encoding.UTF8, "a,b"), 1, 0, 0))
+            {
+                FormDriver.Run(form, "ReadButton_Click", uss);
+                Assert.Equal(4, Ctl<NumericUpDown>(form, "InsertColumNumericUpDown1").Value);
+            }
+        }
+
         UtilRegex Regex(string sample, int column, string pattern, int method, string front = "", string tail = "")
         {
             var form = new UtilRegex(true);

@@ -242,11 +242,14 @@ namespace VelveLia
 						String readBuf = sr.ReadLine();
 						int result;
 						// Column numbers in cases 0, 3 and 6 are applied before case 12 raises the
-						// Maximum. They must fit the maximum already in force, or NumericUpDown
-						// throws ArgumentOutOfRangeException.
+						// Maximum. The maximum already in force is raised first when a saved
+						// number exceeds it.
 						switch(nCount) {
 						case 0:
 							if( int.TryParse( readBuf , out result ) ) {
+								if( result > this.InsertColumNumericUpDown1.Maximum ) {
+									this.InsertColumNumericUpDown1.Maximum = result;
+								}
 								this.InsertColumNumericUpDown1.Value = result;
 							}
 							break;
@@ -273,6 +276,9 @@ namespace VelveLia
 							break;
 						case 3:
 							if( int.TryParse( readBuf , out result ) ) {
+								if( result > this.InsertColumNumericUpDown2.Maximum ) {
+									this.InsertColumNumericUpDown2.Maximum = result;
+								}
 								this.InsertColumNumericUpDown2.Value = result;
 							}
 							break;
@@ -288,6 +294,9 @@ namespace VelveLia
 							break;
 						case 6:
 							if( int.TryParse( readBuf , out result ) ) {
+								if( result > this.InsertColumNumericUpDown3.Maximum ) {
+									this.InsertColumNumericUpDown3.Maximum = result;
+								}
 								this.InsertColumNumericUpDown3.Value = result;
 							}
 							break;
@@ -396,7 +405,12 @@ namespace VelveLia
 					bool bKushi = false;
 					string sFileName = OpenFileDlg.FileNames[gg];
                     // The output file is created and truncated before the input is read. An output
-                    // folder equal to the input's folder therefore targets the same path.
+                    // path equal to the input's path is therefore refused.
+                    if (string.Equals(Path.GetFullPath(Path.Combine(OutFolderTextBox.Text, Path.GetFileName(sFileName))), Path.GetFullPath(sFileName), StringComparison.OrdinalIgnoreCase))
+                    {
+                        MessageBox.Show("出力フォルダーが処理ファイルのフォルダーと同じです。処理を中断しました。");
+                        return;
+                    }
                     using (StreamWriter sw = new StreamWriter(Path.Combine(OutFolderTextBox.Text, Path.GetFileName(sFileName)), false,Encoding.Unicode))
                     {
                         RawRead csvreader = new RawRead(sFileName);
