@@ -16,10 +16,10 @@ namespace VelveLia
         public const string ruby = "ruby";
         public const string rubyalter = "rp";
         /// <summary>
-        /// The closing constant has no leading slash, so it equals the opening rp name; code
-        /// comparing a closing rp tag against this constant matches the bare name, not "/rp".
+        /// The closing constant has a leading slash like the other closing tags; code comparing a
+        /// closing rp tag against this constant matches "/rp", not the bare name.
         /// </summary>
-        public const string rubyalterend = "rp";
+        public const string rubyalterend = "/rp";
         public const string rubyend = "/ruby";
         public const string rubyoya = "rb";
         public const string rubyoyaend = "/rb";
