@@ -21,11 +21,14 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void ConnectionStringWithoutProviderChoosesSqlClient()
+        public void ConnectionStringChoosesTheDriverAndOpenFailuresReachTheCaller()
         {
             var db = new UDataAccess();
             Assert.ThrowsAny<Exception>(() => db.Open("Server=localhost,1;Database=x;Connect Timeout=1"));
             Assert.Equal("SQL", db.dbType);
+            var oleDb = new UDataAccess();
+            Assert.ThrowsAny<Exception>(() => oleDb.Open("Provider=NoSuchProvider;Data Source=x"));
+            Assert.Equal("OLEDB", oleDb.dbType);
         }
 
         static UDataAccess Filled()

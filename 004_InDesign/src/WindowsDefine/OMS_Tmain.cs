@@ -154,8 +154,7 @@ namespace UniversalDataBaseAccess
             }
             else
             {
-                // OLE DB open failures are caught and discarded. dbConnection and dbCommand then
-                // stay null, and the first later call that uses them throws instead.
+                // OLE DB open failures are caught and rethrown to the caller, as in the SQL path.
                 try
                 {
                     //
@@ -174,6 +173,7 @@ namespace UniversalDataBaseAccess
                 catch (System.Exception ex)
                 {
                     string msgbuff = ex.Message;
+                    throw;
                 }
             }
         }
