@@ -113,7 +113,7 @@ namespace VelveLia
 
                     InDesign.ObjectStyle curObjectStyle = Util.GetObjectStyle(myDoc, sBDanNukiArgument);
 
-                    bool bVertical = curObjectStyle != null && curObjectStyle.StoryPreferences.StoryOrientation == InDesign.idStoryHorizontalOrVertical.idHorizontal;
+                    bool bHorizontal = curObjectStyle != null && curObjectStyle.StoryPreferences.StoryOrientation == InDesign.idStoryHorizontalOrVertical.idHorizontal;
 
                     double dblHeight;
 
@@ -128,7 +128,7 @@ namespace VelveLia
                         //天地の大きさ
                         double baseWidth = 0;
 
-                        if (bVertical)
+                        if (bHorizontal)
                         {
                             baseWidth = gb[3] - gb[1];
                         }
@@ -162,13 +162,12 @@ namespace VelveLia
                                 else
                                 {
                                     //gutter
-                                    double textcolumnwidth = baseWidth;
-                                    double tempWidth = (double)((textcolumnwidth - ((double)tfp.TextColumnGutter) * (columnCount - 1)) / columnCount * nDanNuki);
+                                    double tempWidth = (baseWidth - tfp.TextColumnGutter * (columnCount - 1)) / columnCount * nDanNuki;
 
                                     // This adds the gutters between the spanned columns back in.
                                     // For example, tempWidth 300 with a gutter of 5 and 3 columns
                                     // spanned gives 300 + 5 * 2 = 310.
-                                    columnwidth = tempWidth + ((double)tfp.TextColumnGutter) * (nDanNuki - 1);
+                                    columnwidth = tempWidth + tfp.TextColumnGutter * (nDanNuki - 1);
                                 }
                             }
                             else
@@ -178,7 +177,7 @@ namespace VelveLia
                         }
 
                         //設定したパラメータがボックス外に出ないように
-                        if (bVertical)
+                        if (bHorizontal)
                         {
                             // These checks clamp both offsets so the new frame cannot start beyond
                             // the far edge of the base frame.
@@ -218,7 +217,7 @@ namespace VelveLia
                             {
                                 columnwidth = dblTempWidth;
 
-                                if (bVertical)
+                                if (bHorizontal)
                                 {
                                     dblDanNukiOffset = ((gb[3] - gb[1]) / 2 - (columnwidth / 2));
                                     dblDanNukiXOffset = ((gb[2] - gb[0]) / 2 - (dblHeight / 2));
@@ -234,8 +233,8 @@ namespace VelveLia
                         //段抜き指定のgeometricBound
                         double[] movePos = null;
 
-                        //縦書き
-                        if (bVertical)
+                        //横組み
+                        if (bHorizontal)
                         {
                             movePos = new double[]{
                             gb[0] + dblDanNukiXOffset,
@@ -337,7 +336,7 @@ namespace VelveLia
                                     //オーバーセット解消処理
                                     for (nLine = 1; (tempStory.Paragraphs.Count != tempStory.Lines.Count || tempStory.Overflows == true) && nLine <= nStep; nLine++)
                                     {
-                                        if (!bVertical)
+                                        if (!bHorizontal)
                                         {
                                             for (int i = 1; i <= nChars; i++)
                                             {
@@ -412,7 +411,7 @@ namespace VelveLia
                                                 //オーバーセット解消処理
                                                 for (nTemp = 1; myP.Lines.Count > 1 == true && nTemp <= nStep; nTemp++)
                                                 {
-                                                    if (!bVertical)
+                                                    if (!bHorizontal)
                                                     {
                                                         for (int j = 1; j <= nChars; j++)
                                                         {
