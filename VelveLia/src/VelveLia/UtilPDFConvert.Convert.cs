@@ -367,7 +367,7 @@ namespace VelveLia
                             outPath = Path.ChangeExtension(outPath, "svg");
                             if (i == pageStart)
                             {
-                                svgExportOption = Marshal.BindToMoniker("new:4312262-313D-464A-AA83-B5502C569285");
+                                svgExportOption = Marshal.BindToMoniker("new:04312262-313D-464A-AA83-B5502C569285");
                                 svgExportOption.SVGAutoKerning = true;
                                 svgExportOption.IncludeFileInfo = true;
                                 switch (SVGFontComboBox.SelectedIndex)
