@@ -10,7 +10,6 @@ namespace InDesign
 	/// Items come back as plain IDispatch objects, so cast each one to the expected interface when
 	/// iterating.
 	/// </summary>
-	[DefaultMember("Name")]
 	[Guid("3053A69F-A963-4FA3-A834-07F5C1E73D10")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport]
