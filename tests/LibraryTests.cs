@@ -21,7 +21,7 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void ConnectionStringChoosesTheDriverAndOpenFailuresReachTheCaller()
+        public void ConnectionStringChoosesTheDriverAndOpenAndQueryFailuresReachTheCaller()
         {
             var db = new UDataAccess();
             Assert.ThrowsAny<Exception>(() => db.Open("Server=localhost,1;Database=x;Connect Timeout=1"));
@@ -29,6 +29,9 @@ namespace SpicyTests
             var oleDb = new UDataAccess();
             Assert.ThrowsAny<Exception>(() => oleDb.Open("Provider=NoSuchProvider;Data Source=x"));
             Assert.Equal("OLEDB", oleDb.dbType);
+            var unconnected = new UDataAccess { dbType = "SQL", dbCommand = new System.Data.SqlClient.SqlCommand() };
+            Assert.ThrowsAny<Exception>(() => unconnected.GetResultSet("DataReader", "select 1"));
+            Assert.True(unconnected.mEOF);
         }
 
         static UDataAccess Filled()

@@ -613,7 +613,7 @@ namespace UniversalDataBaseAccess
                         (dbCommand as System.Data.OleDb.OleDbCommand).CommandText = sqlparam;
                         // Any existing dR is overwritten without being closed. On a single
                         // connection, an open reader can make this ExecuteReader fail. That
-                        // failure is caught and shows up only as mEOF = true.
+                        // failure sets mEOF = true and is rethrown to the caller.
                         var tmpdr = (dbCommand as System.Data.OleDb.OleDbCommand).ExecuteReader();
                         dR = tmpdr;
 
@@ -633,6 +633,7 @@ namespace UniversalDataBaseAccess
                 catch (System.Exception)
                 {
                     mEOF = true;
+                    throw;
                 }
             }
             else
