@@ -99,11 +99,14 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void Ean5AddOnUsesItsOwnChecksumParityAndEndsOnItsLastDigit()
+        public void Ean5AddOnUsesItsOwnChecksumParityAndEndsOnItsLastDigitAndFailsWithABadMainCode()
         {
             string code = "490123456789", addon = "52495", parity;
             Assert.True(JANBarCode.PaintBarCode(ref code, 0, false, Path.Combine(dir, "addon.bmp"), 1, 0, "", ref addon, 2));
             Assert.True(File.Exists(Path.Combine(dir, "secondaddon.bmp")));
+            string bad = "4901234567890";
+            Assert.False(JANBarCode.PaintBarCode(ref bad, 0, false, Path.Combine(dir, "badmain.bmp"), 1, 0, "", ref addon, 2));
+            Assert.False(File.Exists(Path.Combine(dir, "badmain.bmp")));
             string m = Painted("Paint_EAN13", ref addon, 2, 1);
             Assert.Equal(47, m.Length);
             Assert.Equal("1011", m.Substring(0, 4));

@@ -39,6 +39,7 @@ namespace JAN_BARCODE
 				path_array = new string[] {fPath, Path.Combine(outlocation, "second" + outfilename)};
 			}
 			bool badd = true;
+			bool bAllPainted = true;
 			for (int x = 0; x < path_array.Length; x++)
 			{
 			
@@ -156,8 +157,8 @@ namespace JAN_BARCODE
 					}
 				}
 			}
-			// A failed image is not saved, but the loop continues. The return value reflects only
-			// the last image.
+			// A failed image is not saved, but the loop continues. The return value is false when
+			// any image failed.
 			if (badd)
 			{
 				Bitmap bm = Util.Get1bppIndexedImage(myMap);
@@ -165,10 +166,12 @@ namespace JAN_BARCODE
 				bm.Save(path, ImageFormat.Bmp);
 				bm.Dispose();
 			}
+			else
+				bAllPainted = false;
 			mygraph.Dispose();
 			myMap.Dispose();
 			}
-			return badd;
+			return bAllPainted;
 			
 		}
 		
