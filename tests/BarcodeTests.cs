@@ -122,11 +122,14 @@ namespace SpicyTests
         }
 
         [Fact]
-        public void Nw7IsDrawnAndReadBack()
+        public void Nw7IsDrawnAndReadBackAndACharOutsideItsAlphabetIsRejected()
         {
             string text = "", path = Path.Combine(dir, "nw7.bmp");
             using (var nw7 = new NW7())
+            {
                 Assert.True(nw7.PaintNW7(true, "A", "A", ref text, "123456", 40, "", 0, path, 2, false, true, 0, 1, false, 1));
+                Assert.False(nw7.PaintNW7(true, "A", "A", ref text, "12x456", 40, "", 0, Path.Combine(dir, "x.bmp"), 2, false, false, 0, 1));
+            }
             var reader = new ZXing.BarcodeReader();
             reader.Options.PossibleFormats = new[] { ZXing.BarcodeFormat.CODABAR };
             using (var bmp = new Bitmap(path))
@@ -144,6 +147,8 @@ namespace SpicyTests
             Assert.Equal("A1234565B", Nw7Text("123456", 3));
             Assert.Equal("A1234563B", Nw7Text("123456", 4));
             Assert.Null(Nw7Text("12345", 4));
+            Assert.Equal("A1234567890121B", Nw7Text("123456789012", 4));
+            Assert.Null(Nw7Text("1234567890123", 4));
             Assert.Equal("A1234561B", Nw7Text("123456", 6));
             Assert.Equal("A1234561B", Nw7Text("123456", 7));
             Assert.Equal("A1234560B", Nw7Text("123456", 8, 1));

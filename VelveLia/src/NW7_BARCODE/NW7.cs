@@ -139,8 +139,13 @@ namespace NW7_BARCODE
 				{
 					sbase = sbase + str;
 				}
-				// A char outside alphabetnw7 gives IndexOf -1, and indexing with -1 throws.
-				sbase = sbase + codednw7Char[alphabetnw7.IndexOf(barraw[j])];
+				// A char outside alphabetnw7 fails the whole call.
+				int nIndex = alphabetnw7.IndexOf(barraw[j]);
+				if (nIndex < 0)
+				{
+					return false;
+				}
+				sbase = sbase + codednw7Char[nIndex];
 			}
 
 
@@ -223,18 +228,22 @@ namespace NW7_BARCODE
 				g.DrawString(barraw, FooterFont, Brushes.Black, startFooter, nFooterY);
 
 			}
+			// The Graphics is released before the steps that can throw, such as saving to a bad path.
+			g.Dispose();
 		
 			if (dScale != 1)
 			{
-				bm = new Bitmap(bm, (int)(bm.Width* dScale), (int)(bm.Height * dScale));
+				Bitmap unscaled = bm;
+				bm = new Bitmap(unscaled, (int)(unscaled.Width* dScale), (int)(unscaled.Height * dScale));
+				unscaled.Dispose();
 				bm.SetResolution((float)res, (float)res);
 			}
 			// The image is reduced to 1 bpp before it is saved.
 			Bitmap mybm = VelveLia.Util.Get1bppIndexedImage(bm);
+			bm.Dispose();
 			mybm.SetResolution((float)res, (float)res);
 			mybm.Save(path, ImageFormat.Bmp);
 			mybm.Dispose();
-			g.Dispose();
 			return true;
 		}
 
@@ -249,8 +258,8 @@ namespace NW7_BARCODE
 						"0001110"};
 		/// <summary>
 		/// These are the weights for methods 4 and 5, indexed from the rightmost digit. wt1 builds
-		/// the main sum, and wt2 is the fallback when the remainder is 1. With more than 12 digits,
-		/// 12-s2 drops below zero.
+		/// the main sum, and wt2 is the fallback when the remainder is 1. Method 4 takes at most 12
+		/// digits; method 5 restarts them every 12 digits.
 		/// </summary>
 		private int[] wt1 = new int[] {6, 3, 5, 9, 10, 7, 8, 4, 5, 3, 6, 2};
 		private int[] wt2 = new int[] {5, 8, 6, 2, 10, 4, 3, 7, 6, 8, 5, 9};
@@ -274,7 +283,7 @@ namespace NW7_BARCODE
 		/// </summary>
 		private string GetCheckDigit(string rawdata, string startchar, string stopchar, int method, int overset)
 		{
-			if (method == 4 && rawdata.Length < 6)
+			if (method == 4 && (rawdata.Length < 6 || rawdata.Length > 12))
 				return string.Empty;
 			if (method == 6 && rawdata.Length > 12)
 				return string.Empty;
