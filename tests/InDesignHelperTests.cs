@@ -66,10 +66,10 @@ namespace SpicyTests
             rect.GeometricBounds = new double[] { 10, 20, 30, 60 };
             doc.ObjectStyleList.Keep(new ObjectStyle { Name = "枠" });
             Assert.True(Util.EnlargeRectFrame(app, doc, rect, "TL2x1 style:枠"));
-            Assert.Equal(new double[] { 10, 20, 50, 60 }, Bounds(rect));
+            Assert.Equal(new double[] { 10, 20, 30, 100 }, Bounds(rect));
             Assert.Equal("枠", rect.AppliedObjectStyle.Name);
             Assert.True(Util.EnlargeRectFrame(app, doc, rect, "RTL90"));
-            Assert.Equal(new double[] { -30, 20, 10, 60 }, Bounds(rect).Select(v => Math.Round(v, 6)).ToArray());
+            Assert.Equal(new double[] { -70, 20, 10, 40 }, Bounds(rect).Select(v => Math.Round(v, 6)).ToArray());
             Assert.False(Util.EnlargeRectFrame(app, doc, rect, "TL20x1"));
 
             var oval = new Oval { GeometricBounds = new double[] { 0, 0, 10, 10 } };
@@ -77,7 +77,7 @@ namespace SpicyTests
             Assert.Equal(new double[] { -5, -5, 15, 15 }, Bounds(oval));
             var polygon = new Polygon { GeometricBounds = new double[] { 0, 0, 10, 20 } };
             Assert.True(Util.EnlargePolygonFrame(app, doc, polygon, "BR1x0.5"));
-            Assert.Equal(new double[] { 0, 10, 10, 20 }, Bounds(polygon));
+            Assert.Equal(new double[] { 5, 0, 10, 20 }, Bounds(polygon));
         }
 
         [Fact]

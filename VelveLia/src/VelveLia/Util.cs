@@ -1305,8 +1305,8 @@ namespace VelveLia
 
                     object[] anchorA = aObject.GeometricBounds;
                     // GeometricBounds is [top, left, bottom, right], so xsize below is really the
-                    // height and ysize the width. widthZoom scales index 2 and heightZoom scales
-                    // index 3.
+                    // height and ysize the width. heightZoom scales xsize (indices 0 and 2) and
+                    // widthZoom scales ysize (indices 1 and 3).
                     double[] anchor = new[] { (double)anchorA[0], (double)anchorA[1], (double)anchorA[2], (double)anchorA[3] };
                     double xsize = anchor[2] - anchor[0];
                     double ysize = anchor[3] - anchor[1];
@@ -1315,17 +1315,17 @@ namespace VelveLia
                     switch (anchornum)
                     {
                         case 0:
-                            if (widthZoom != 1)
+                            if (heightZoom != 1)
                             {
                                 // The top or left edge stays fixed and the far edge moves. For
                                 // example, top 10, bottom 30 and a factor of 2 give a new bottom
                                 // of 10 + 20 × 2 = 50.
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
                                 change = true;
                             }
-                            if (heightZoom != 1)
+                            if (widthZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             // Factors of exactly 1 leave the bounds untouched and skip the
@@ -1335,17 +1335,17 @@ namespace VelveLia
                             continue;
 
                         case 1:
-                            if (widthZoom != 1)
+                            if (heightZoom != 1)
                             {
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
                                 change = true;
                             }
-                            if (heightZoom != 1)
+                            if (widthZoom != 1)
                             {
                                 // The fixed edge here is index 3 and index 1 moves toward it.
                                 // Right 100, left 40 and a factor of 0.5 give a new left of 100 −
                                 // 60 × 0.5 = 70.
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1353,14 +1353,14 @@ namespace VelveLia
                             continue;
 
                         case 2:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1368,14 +1368,14 @@ namespace VelveLia
                             continue;
 
                         case 3:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1387,16 +1387,16 @@ namespace VelveLia
                             // the centre at 20 and give 0 to 40.
                             double xcenter = (anchor[0] + anchor[2]) / 2.0;
                             double ycenter = (anchor[1] + anchor[3]) / 2.0;
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = xcenter - ((xsize * widthZoom) / 2.0);
-                                anchor[2] = xcenter + ((xsize * widthZoom) / 2.0);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = ycenter - ((ysize * heightZoom) / 2.0);
-                                anchor[3] = ycenter + ((ysize * heightZoom) / 2.0);
+                                anchor[0] = xcenter - ((xsize * heightZoom) / 2.0);
+                                anchor[2] = xcenter + ((xsize * heightZoom) / 2.0);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = ycenter - ((ysize * widthZoom) / 2.0);
+                                anchor[3] = ycenter + ((ysize * widthZoom) / 2.0);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1607,14 +1607,14 @@ namespace VelveLia
                     switch (anchornum)
                     {
                         case 0:
-                            if (widthZoom != 1)
-                            {
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1622,14 +1622,14 @@ namespace VelveLia
                             continue;
 
                         case 1:
-                            if (widthZoom != 1)
-                            {
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1637,14 +1637,14 @@ namespace VelveLia
                             continue;
 
                         case 2:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1652,14 +1652,14 @@ namespace VelveLia
                             continue;
 
                         case 3:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1669,16 +1669,16 @@ namespace VelveLia
                         case 4:
                             double xcenter = (anchor[0] + anchor[2]) / 2.0;
                             double ycenter = (anchor[1] + anchor[3]) / 2.0;
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = xcenter - ((xsize * widthZoom) / 2.0);
-                                anchor[2] = xcenter + ((xsize * widthZoom) / 2.0);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = ycenter - ((ysize * heightZoom) / 2.0);
-                                anchor[3] = ycenter + ((ysize * heightZoom) / 2.0);
+                                anchor[0] = xcenter - ((xsize * heightZoom) / 2.0);
+                                anchor[2] = xcenter + ((xsize * heightZoom) / 2.0);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = ycenter - ((ysize * widthZoom) / 2.0);
+                                anchor[3] = ycenter + ((ysize * widthZoom) / 2.0);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1880,14 +1880,14 @@ namespace VelveLia
                     switch (anchornum)
                     {
                         case 0:
-                            if (widthZoom != 1)
-                            {
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1895,14 +1895,14 @@ namespace VelveLia
                             continue;
 
                         case 1:
-                            if (widthZoom != 1)
-                            {
-                                anchor[2] = anchor[0] + (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[2] = anchor[0] + (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1910,14 +1910,14 @@ namespace VelveLia
                             continue;
 
                         case 2:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[3] = anchor[1] + (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[3] = anchor[1] + (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1925,14 +1925,14 @@ namespace VelveLia
                             continue;
 
                         case 3:
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = anchor[2] - (xsize * widthZoom);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = anchor[3] - (ysize * heightZoom);
+                                anchor[0] = anchor[2] - (xsize * heightZoom);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = anchor[3] - (ysize * widthZoom);
                                 change = true;
                             }
                             if (!change) { continue; }
@@ -1942,16 +1942,16 @@ namespace VelveLia
                         case 4:
                             double xcenter = (anchor[0] + anchor[2]) / 2.0;
                             double ycenter = (anchor[1] + anchor[3]) / 2.0;
-                            if (widthZoom != 1)
-                            {
-                                anchor[0] = xcenter - ((xsize * widthZoom) / 2.0);
-                                anchor[2] = xcenter + ((xsize * widthZoom) / 2.0);
-                                change = true;
-                            }
                             if (heightZoom != 1)
                             {
-                                anchor[1] = ycenter - ((ysize * heightZoom) / 2.0);
-                                anchor[3] = ycenter + ((ysize * heightZoom) / 2.0);
+                                anchor[0] = xcenter - ((xsize * heightZoom) / 2.0);
+                                anchor[2] = xcenter + ((xsize * heightZoom) / 2.0);
+                                change = true;
+                            }
+                            if (widthZoom != 1)
+                            {
+                                anchor[1] = ycenter - ((ysize * widthZoom) / 2.0);
+                                anchor[3] = ycenter + ((ysize * widthZoom) / 2.0);
                                 change = true;
                             }
                             if (!change) { continue; }
