@@ -40,7 +40,6 @@ namespace SpicyTests
         [InlineData(InputCheckedKind.ZipCode, "1234567", false)]
         [InlineData(InputCheckedKind.Tel, "03-1234-5678", true)]
         [InlineData(InputCheckedKind.Tel, "0312345678", false)]
-        [InlineData(InputCheckedKind.Currency, "\\1,234", true)]
         [InlineData(InputCheckedKind.Currency, "12a", false)]
         [InlineData(InputCheckedKind.CurrencyNoEn, "1,234", true)]
         [InlineData(InputCheckedKind.CurrencyNoEn, "\\1,234", false)]
@@ -79,6 +78,33 @@ namespace SpicyTests
                 box.Text = "12a";
                 Call(box, "OnLeave", System.EventArgs.Empty);
                 Assert.Equal("12a", box.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("ja-JP")]
+        [InlineData("en-US")]
+        public void CurrencyAmountPassesLeaveAndEnterInTheCulturesFormat(string culture)
+        {
+            var thread = System.Threading.Thread.CurrentThread;
+            var saved = thread.CurrentCulture;
+            thread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+            try
+            {
+                using (var box = new CustomTextBox { CheckedKind = InputCheckedKind.Currency, Text = "1234567" })
+                {
+                    Call(box, "OnLeave", System.EventArgs.Empty);
+                    Assert.Equal(1234567.ToString("C0"), box.Text);
+                    Assert.Equal(1234567, box.CurrencyValue);
+                    string msg;
+                    Assert.True(box.InputCheck(out msg));
+                    Call(box, "OnEnter", System.EventArgs.Empty);
+                    Assert.Equal("1234567", box.Text);
+                }
+            }
+            finally
+            {
+                thread.CurrentCulture = saved;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -153,8 +154,9 @@ namespace Spicy.Windows.Forms
                 if (this.Text.Length != 0 && int.TryParse(this.Text, out amount))
                 {
                     // Text that is not a plain integer or is out of int range is left as typed,
-                    // and Leave runs whatever CheckedTiming is set to.
-                    this.Text = amount.ToString("C");
+                    // and Leave runs whatever CheckedTiming is set to. The amount is whole, so no
+                    // decimals are shown.
+                    this.Text = amount.ToString("C0");
                 }
             }
             else if (this.CheckedKind == InputCheckedKind.CurrencyNoEn)
@@ -177,12 +179,12 @@ namespace Spicy.Windows.Forms
         {
             if (this.CheckedKind == InputCheckedKind.Currency)
             {
-                int index = this.Text.IndexOf("\\");
+                int index = this.Text.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol);
                 if (index >= 0)
                 {
-                    // Only the first backslash is removed, and commas only when a backslash was
-                    // found.
-                    this.Text = this.Text.Remove(index, 1).Replace(",", string.Empty);
+                    // Only the first currency symbol of the culture is removed, and commas only
+                    // when a symbol was found.
+                    this.Text = this.Text.Remove(index, NumberFormatInfo.CurrentInfo.CurrencySymbol.Length).Replace(",", string.Empty);
                 }
             }
             else if (this.CheckedKind == InputCheckedKind.CurrencyNoEn)
@@ -472,11 +474,11 @@ namespace Spicy.Windows.Forms
                 {
                     if (this.Text.Length != 0)
                     {
-                        int index = this.Text.IndexOf("\\");
+                        int index = this.Text.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol);
                         string parseText = string.Empty;
                         if (index >= 0)
                         {
-                            parseText = this.Text.Remove(index, 1).Replace(",", string.Empty);
+                            parseText = this.Text.Remove(index, NumberFormatInfo.CurrentInfo.CurrencySymbol.Length).Replace(",", string.Empty);
                         }
                         else
                         {
@@ -514,7 +516,7 @@ namespace Spicy.Windows.Forms
             {
                 if (CheckedKind == InputCheckedKind.Currency)
                 {
-                    this.Text = value.ToString("C");
+                    this.Text = value.ToString("C0");
                 }
                 else if (CheckedKind == InputCheckedKind.CurrencyNoEn)
                 {
@@ -732,11 +734,11 @@ namespace Spicy.Windows.Forms
                     case InputCheckedKind.Currency:
 
                         //入力文字より通貨記号及び、カンマを除去して入力チェックをする。
-                        int index = this.Text.IndexOf("\\");
+                        int index = this.Text.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol);
                         checkStr = string.Empty;
                         if (index >= 0)
                         {
-                            checkStr = this.Text.Remove(index, 1).Replace(",", string.Empty);
+                            checkStr = this.Text.Remove(index, NumberFormatInfo.CurrentInfo.CurrencySymbol.Length).Replace(",", string.Empty);
                         }
                         else
                         {
